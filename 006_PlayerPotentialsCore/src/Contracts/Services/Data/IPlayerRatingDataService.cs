@@ -1,0 +1,12 @@
+using PlayerPotentials.Core.Data.Entities;
+
+namespace PlayerPotentials.Core.Contracts.Services.Data
+{
+    public interface IPlayerRatingDataService
+    {
+        /// <summary>
+        /// Keyed by player id and returns one entity rather than a list.
+        /// </summary>
+        PlayerRating GetRatings(int playerId);
+    }
+}

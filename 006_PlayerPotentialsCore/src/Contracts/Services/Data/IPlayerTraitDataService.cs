@@ -1,0 +1,13 @@
+using PlayerPotentials.Core.Data.Entities;
+using System.Collections.Generic;
+
+namespace PlayerPotentials.Core.Contracts.Services.Data
+{
+    public interface IPlayerTraitDataService
+    {
+        /// <summary>
+        /// Returns a list because a player can have several traits.
+        /// </summary>
+        List<PlayerTrait> GetPlayerTraits(int playerId);
+    }
+}

@@ -1,0 +1,10 @@
+namespace PlayerPotentials.Core.Contracts.Services
+{
+    public interface IGooglePlayCheckerService
+    {
+        /// <summary>
+        /// A synchronous check that returns a bool.
+        /// </summary>
+        bool IsGoogleServicesAvailable();
+    }
+}

@@ -1,0 +1,21 @@
+namespace PlayerPotentials.Core.Models
+{
+    /// <summary>
+    /// Members are numbered from 0 in order, so inserting or reordering changes any stored number.
+    /// </summary>
+    public enum CriteriaType
+    {
+        Position,
+        Nationality,
+        League,
+        Club,
+        Contract,
+        Trait,
+        Language,
+        RealFace,
+        Foot,
+        MainSkills,
+        Attributes,
+        MarketValues
+    }
+}

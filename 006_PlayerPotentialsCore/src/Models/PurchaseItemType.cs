@@ -1,0 +1,8 @@
+namespace PlayerPotentials.Core.Models
+{
+    public enum PurchaseItemType
+    {
+        ProMode,
+        RemoveAds
+    }
+}

@@ -1,0 +1,12 @@
+namespace PlayerPotentials.Droid.Controls
+{
+    /// <summary>
+    /// Kinds of input value a control may take.
+    /// </summary>
+    public enum DataType
+    {
+        Integer,
+        Decimal,
+        String
+    }
+}

@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using PlayerPotentials.Core.Data;
 using PlayerPotentials.Core.Data.Entities;
-using PlayerPotentials.Core.Enums;
 using PlayerPotentials.Core.Models;
 using System;
 using System.Linq;

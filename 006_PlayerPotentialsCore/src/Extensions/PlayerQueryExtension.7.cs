@@ -6,7 +6,7 @@ using PlayerPotentials.Core.Models;
 
 namespace PlayerPotentials.Core.Extensions
 {
-    public static class PlayerQueryExtension
+    public static partial class PlayerQueryExtension
     {
         /// <summary>
         /// Each filter adds a Where to the query, so chaining several keeps only players meeting

@@ -5,7 +5,7 @@ using PlayerPotentials.Core.Models;
 
 namespace PlayerPotentials.Core.Extensions
 {
-    public static class PlayerQueryExtension
+    public static partial class PlayerQueryExtension
     {
         /// <summary>
         /// Applies one inclusive range filter per enabled skill, each chained onto the previous

@@ -38,7 +38,7 @@ namespace PlayerPotentials.Core.Services
 
         public IEnumerable<PlatformFile> GetLocalDatabasePaths()
         {
-            return _fileService.GetFiles(".db3", ".sqlite3");
+            return _fileService.GetFiles(new[] { ".db3", ".sqlite3" });
         }
 
 

@@ -68,6 +68,17 @@ namespace PlayerPotentials.Core.Services
             return _currentQuery ?? (_currentQuery = GetQueryDefaults());
         }
 
+        /// <summary>
+        /// A stored query that lacks one of its parts, such as one saved by an older version, is
+        /// replaced by the defaults.
+        /// </summary>
+        public void CheckQuery()
+        {
+            var query = GetQuery();
+            if (query.MainSkillQuery == null || query.AttributesQuery == null || query.MarketValuesQuery == null)
+                SetQuery(GetQueryDefaults());
+        }
+
         public void SetQuery(Query query)
         {
             _currentQuery = query;

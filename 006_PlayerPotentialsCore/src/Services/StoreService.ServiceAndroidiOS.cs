@@ -57,7 +57,7 @@ namespace PlayerPotentials.Core.Services
         /// </summary>
         /// <value>The pro mode identifier.</value>
         public string ProModeIdentifier { get; } = StoreConstants.PurchaseItems
-            .SingleOrDefault(x => x.PurchaseItemType == PurchaseItemType.FeaturePurchase 
+            .SingleOrDefault(x => x.PurchaseItemType == PurchaseItemType.ProMode 
                                   && x.Platform == DeviceInfo.Platform)?.ItemIdentifier;
 
         /// <summary>

@@ -92,8 +92,8 @@ namespace PlayerPotentials.Core.ViewModels
         private List<string> ConvertPositionMapToPositionList(PositionMap positionMap)
         {
             List<string> positionList = new List<string>();
-            (string, object)[] positionTuple =
-                positionMap.GetPropertyValues(BindingFlags.Public | BindingFlags.Instance);
+            var positionTuple =
+                CoreHelper.GetPropertyValues(positionMap, BindingFlags.Public | BindingFlags.Instance);
             foreach ((string, object) item in positionTuple)
             {
                 // Names are lower-cased, e.g. a true "Goalkeeper" property is stored as

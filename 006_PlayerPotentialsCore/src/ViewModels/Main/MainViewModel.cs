@@ -16,7 +16,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using PlayerPotentials.Core.ViewModels.Criteria;
 using Acr.UserDialogs;
 using MvvmCross.IoC;
 

@@ -1,0 +1,9 @@
+namespace PlayerPotentials.Core.Contracts
+{
+    /// <summary>
+    /// Marks a screen that shows native ads.
+    /// </summary>
+    public interface IDisplayNativeAds
+    {
+    }
+}

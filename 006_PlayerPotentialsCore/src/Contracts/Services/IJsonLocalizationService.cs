@@ -1,0 +1,6 @@
+namespace PlayerPotentials.Core.Contracts.Services
+{
+    public interface IJsonLocalizationService
+    {
+    }
+}

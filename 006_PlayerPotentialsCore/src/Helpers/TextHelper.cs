@@ -1,0 +1,7 @@
+namespace PlayerPotentials.Core.Helpers
+{
+    public static class TextHelper
+    {
+        public const string ViewModelTranslationResourceName = "LanguageResource";
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for Xamarin.Essentials' AppInfo: read from the app's entry assembly.
+using System.Reflection;
+
+namespace Xamarin.Essentials
+{
+    public static class AppInfo
+    {
+        private static Assembly App => Assembly.GetEntryAssembly() ?? typeof(AppInfo).Assembly;
+
+        public static string Name =>
+            App.GetCustomAttribute<AssemblyProductAttribute>()?.Product
+            ?? App.GetCustomAttribute<AssemblyTitleAttribute>()?.Title
+            ?? App.GetName().Name;
+
+        /// <summary>
+        /// The informational version, without the "+" build metadata the SDK may append.
+        /// </summary>
+        public static string VersionString =>
+            App.GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion.Split('+')[0]
+            ?? App.GetName().Version?.ToString(3);
+
+        public static string BuildString => App.GetName().Version?.ToString();
+    }
+}

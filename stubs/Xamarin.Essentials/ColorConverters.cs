@@ -1,0 +1,39 @@
+// Stand-in for Xamarin.Essentials' ColorConverters: hex text to System.Drawing.Color.
+using System;
+using System.Drawing;
+using System.Globalization;
+
+namespace Xamarin.Essentials
+{
+    public static class ColorConverters
+    {
+        /// <summary>
+        /// Reads #RGB, #ARGB, #RRGGBB or #AARRGGBB (the "#" may be left out).
+        /// </summary>
+        public static Color FromHex(string hex)
+        {
+            var digits = hex.Trim().TrimStart('#');
+            if (digits.Length == 3 || digits.Length == 4)
+            {
+                // One digit per channel stands for that digit twice: "F80" is "FF8800".
+                var doubled = "";
+                foreach (var c in digits)
+                {
+                    doubled += new string(c, 2);
+                }
+                digits = doubled;
+            }
+            if (digits.Length == 6)
+            {
+                digits = "FF" + digits;
+            }
+            if (digits.Length != 8)
+            {
+                throw new ArgumentException($"Not a hex color: {hex}", nameof(hex));
+            }
+
+            var argb = uint.Parse(digits, NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+            return Color.FromArgb(unchecked((int)argb));
+        }
+    }
+}

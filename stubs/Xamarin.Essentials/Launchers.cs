@@ -1,0 +1,53 @@
+// Stand-in for Xamarin.Essentials' Browser and Email: they print what they would open and keep it.
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Xamarin.Essentials
+{
+    public enum BrowserLaunchMode
+    {
+        SystemPreferred,
+        External
+    }
+
+    public static class Browser
+    {
+        private static readonly List<Uri> _opened = new List<Uri>();
+
+        public static IReadOnlyList<Uri> Opened => _opened;
+
+        public static Task OpenAsync(string uri)
+        {
+            return OpenAsync(new Uri(uri), BrowserLaunchMode.SystemPreferred);
+        }
+
+        public static Task OpenAsync(Uri uri, BrowserLaunchMode launchMode)
+        {
+            _opened.Add(uri);
+            Console.Out.WriteLine($"Browser: open {uri} ({launchMode})");
+            return Task.CompletedTask;
+        }
+    }
+
+    public class EmailMessage
+    {
+        public string Subject { get; set; }
+
+        public List<string> To { get; set; } = new List<string>();
+    }
+
+    public static class Email
+    {
+        private static readonly List<EmailMessage> _composed = new List<EmailMessage>();
+
+        public static IReadOnlyList<EmailMessage> Composed => _composed;
+
+        public static Task ComposeAsync(EmailMessage message)
+        {
+            _composed.Add(message);
+            Console.Out.WriteLine($"Email: compose to {string.Join(", ", message.To ?? new List<string>())}, subject \"{message.Subject}\"");
+            return Task.CompletedTask;
+        }
+    }
+}

@@ -144,7 +144,7 @@ namespace Com.Google.Android.Ads.Mediationtestsuite.Utils {
 		#pragma warning restore 0169
 
 		[global::Android.Runtime.Register (".ctor", "(Lcom/google/android/ads/mediationtestsuite/dataobjects/NetworkConfig;Lcom/google/android/ads/mediationtestsuite/AdLoadCallback;)V", "")]
-		public unsafe InterstitialAdManager (global::Com.Google.Android.Ads.Mediationtestsuite.Dataobjects.NetworkConfig config, global::Com.Google.Android.Ads.Mediationtestsuite.Utils.IAdLoadCallback @delegate) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe InterstitialAdManager (global::Com.Google.Android.Ads.Mediationtestsuite.Dataobjects.NetworkConfig config, global::Com.Google.Android.Ads.Mediationtestsuite.IAdLoadCallback @delegate) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// When Java created the object first and this constructor runs only to attach the
 			// managed peer, the handle is already set and a second Java instance must not be made.

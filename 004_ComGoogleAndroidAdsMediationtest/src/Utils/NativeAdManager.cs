@@ -172,7 +172,7 @@ namespace Com.Google.Android.Ads.Mediationtestsuite.Utils {
 			}
 		}
 		[global::Android.Runtime.Register (".ctor", "(Lcom/google/android/ads/mediationtestsuite/dataobjects/NetworkConfig;Lcom/google/android/ads/mediationtestsuite/AdLoadCallback;)V", "")]
-		public unsafe NativeAdManager (global::Com.Google.Android.Ads.Mediationtestsuite.Dataobjects.NetworkConfig config, global::Com.Google.Android.Ads.Mediationtestsuite.Utils.IAdLoadCallback @delegate) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe NativeAdManager (global::Com.Google.Android.Ads.Mediationtestsuite.Dataobjects.NetworkConfig config, global::Com.Google.Android.Ads.Mediationtestsuite.IAdLoadCallback @delegate) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// When Java created the object first and this runs only to attach the managed peer,
 			// the handle is already set and no second Java instance is made.

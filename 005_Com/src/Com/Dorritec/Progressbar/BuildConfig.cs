@@ -76,7 +76,7 @@ namespace Com.Dorritec.Progressbar {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dorritec.progressbar']/class[@name='BuildConfig']/constructor[@name='BuildConfig' and count(parameter)=0]"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public BuildConfig () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		public unsafe BuildConfig () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			// A peer handle may already be set when a derived managed type is being activated from
 			// Java, so no second Java instance is created.

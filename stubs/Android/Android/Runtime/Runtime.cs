@@ -1,0 +1,84 @@
+// Stand-in for Mono.Android's Android.Runtime attributes, peer members and helpers.
+using System;
+using Java.Interop;
+
+namespace Android.Runtime
+{
+    public enum JniHandleOwnership
+    {
+        DoNotTransfer = 0,
+        TransferLocalRef = 1,
+        TransferGlobalRef = 2
+    }
+
+    public interface IJavaObject : IDisposable
+    {
+        IntPtr Handle { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor
+        | AttributeTargets.Field | AttributeTargets.Property, AllowMultiple = false)]
+    public sealed class RegisterAttribute : Attribute
+    {
+        public RegisterAttribute(string name)
+        {
+            Name = name;
+        }
+
+        public RegisterAttribute(string name, string signature, string connector)
+        {
+            Name = name;
+            Signature = signature;
+            Connector = connector;
+        }
+
+        public string Name { get; }
+        public string Signature { get; }
+        public string Connector { get; }
+        public bool DoNotGenerateAcw { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+    public sealed class GeneratedEnumAttribute : Attribute
+    {
+    }
+
+    public class XAPeerMembers : JniPeerMembers
+    {
+        public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType)
+        {
+        }
+    }
+
+    public struct JValue
+    {
+        private readonly IntPtr _value;
+
+        public JValue(IntPtr value)
+        {
+            _value = value;
+        }
+    }
+
+    public static class JNINativeWrapper
+    {
+        // Java never calls back without a VM, so the delegate is kept as it is.
+        public static Delegate CreateDelegate(Delegate dlg)
+        {
+            return dlg;
+        }
+    }
+
+    public static class Extensions
+    {
+        public static TResult JavaCast<TResult>(this IJavaObject instance) where TResult : class, IJavaObject
+        {
+            if (instance == null)
+            {
+                return null;
+            }
+            return instance as TResult ?? throw new InvalidCastException(
+                $"Unable to convert instance of type '{instance.GetType().FullName}' to type '{typeof(TResult).FullName}'.");
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Glide's com.bumptech.glide.module.AppGlideModule.
+using System;
+using Android.Runtime;
+
+namespace Bumptech.Glide.Module
+{
+    [Register("com/bumptech/glide/module/AppGlideModule", DoNotGenerateAcw = true)]
+    public abstract class AppGlideModule : Java.Lang.Object
+    {
+        protected AppGlideModule(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+    }
+}

@@ -38,6 +38,13 @@ namespace PlayerPotentials.Core.Models
 
         public TypeCode DataType { get; }
 
+        /// <summary>
+        /// The data type is the type of the bounds' values.
+        /// </summary>
+        public Range(T minimum, T maximum) : this(minimum, maximum, Convert.GetTypeCode(minimum))
+        {
+        }
+
         public Range(T minimum, T maximum, TypeCode dataType)
         {
 

@@ -1,4 +1,5 @@
 using PlayerPotentials.Core.Contracts.Services;
+using PlayerPotentials.Core.Models;
 
 namespace PlayerPotentials.Core.Services
 {
@@ -23,7 +24,10 @@ namespace PlayerPotentials.Core.Services
             return !_configurationService.IsProModeActive && !_configurationService.IsRemoveAdsActive;
         }
 
-        public bool CanShowInterstitialAds()
+        /// <summary>
+        /// Every cycle type counts on the one interstitial counter.
+        /// </summary>
+        public bool CanShowInterstitialAds(AdCycleType adCycleType = AdCycleType.All)
         {
             _configurationService.InterstitialCycleType += 1;
             var currentCounter = _configurationService.InterstitialCycleType;

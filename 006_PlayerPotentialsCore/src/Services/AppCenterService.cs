@@ -190,6 +190,17 @@ namespace PlayerPotentials.Core.Services
             Analytics.TrackEvent("Db files GET request failed", properties);
         }
 
+        public void TrackAdFailure(AdType adType, object error)
+        {
+            var properties = new Dictionary<string, string>
+            {
+                { "AdType", adType.ToString() },
+                { "Error", error?.ToString() }
+            };
+
+            Analytics.TrackEvent("Ad failed to load", properties);
+        }
+
         public void TrackiOSAdConsent(string consentResult)
         {
             var properties = new Dictionary<string, string>

@@ -5,7 +5,7 @@ namespace PlayerPotentials.Droid.Controls
     /// </summary>
     public enum DataType
     {
-        Integer,
+        Int,
         Decimal,
         String
     }

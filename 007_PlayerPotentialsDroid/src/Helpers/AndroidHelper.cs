@@ -8,12 +8,11 @@ using Plugin.CurrentActivity;
 using MvvmCross;
 using PlayerPotentials.Core.Contracts.Services;
 using PlayerPotentials.Core.Models;
-using PlayerPotentials.Core.Models.SquadBuilder;
 using Xamarin.Essentials;
 
 namespace PlayerPotentials.Droid.Helpers
 {
-    public class AndroidHelper
+    public partial class AndroidHelper
     {
         /// <summary>
         /// Width in dp: for example 1080 px at density 3 gives 360.
@@ -112,33 +111,6 @@ namespace PlayerPotentials.Droid.Helpers
         {
             return new Android.Graphics.Color(AndroidX.Core.Content.ContextCompat.GetColor(context,
                 resourceId));
-        }
-
-        public static int GetFormationDrawableId(FormationType formationType)
-        {
-            // Drawables are found by the lower-cased enum name, so resource names must match the
-            // enum values.
-            string resourceName = $"@drawable/{formationType.ToString().ToLower()}";
-
-            if (formationType == FormationType.F_Condensed)
-            {
-                // Configuration version 22 selects the f22_ asset; any other version falls back to
-                // f23_.
-                int condensedVersion = Mvx.IoCProvider.Resolve<IConfigurationService>().CurrentVersion == 22 ? 22 : 23;
-                resourceName = $"@drawable/{formationType.ToString().ToLower().Replace("f_", $"f{condensedVersion}_")}";
-            }
-
-
-            // GetIdentifier returns 0 when no drawable has that name.
-            return Android.App.Application.Context.Resources.GetIdentifier(resourceName, null,
-                Android.App.Application.Context.PackageName);
-        }
-
-        public static int GetPitchDrawableId(PitchType pitchType)
-        {
-            string resourceName = $"@drawable/{pitchType.ToString().ToLower()}";
-
-            return Application.Context.Resources.GetIdentifier(resourceName, null, Application.Context.PackageName);
         }
 
         public static int DpToPx(int dp)

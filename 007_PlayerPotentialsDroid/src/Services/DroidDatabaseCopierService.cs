@@ -8,10 +8,9 @@ namespace PlayerPotentials.Droid.Services
     {
         /// <summary>
         /// A target path ending in .db3 or .sqlite3 is replaced by its directory. The asset is
-        /// copied there under dbFileName, replacing any existing file, and the full path is
-        /// returned.
+        /// copied there under dbFileName, replacing any existing file.
         /// </summary>
-        public string CopyDatabaseFromAssetFolder(string dbFileName, string targetDirectoryPath)
+        public void CopyDatabaseFromAssetFolder(string dbFileName, string targetDirectoryPath)
         {
             if (Path.GetExtension(targetDirectoryPath).Contains(".db3") ||
                 Path.GetExtension(targetDirectoryPath).Contains(".sqlite3"))
@@ -30,8 +29,6 @@ namespace PlayerPotentials.Droid.Services
             {
                 writer.Write(buffer, 0, length);
             }
-
-            return destination;
         }
     }
 }

@@ -2,7 +2,7 @@ using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using PlayerPotentials.Core;
 using PlayerPotentials.Core.Contracts.Services;
-using PlayerPotentials.Core.ViewModels._Base;
+using PlayerPotentials.Core.ViewModels;
 using Task = System.Threading.Tasks.Task;
 
 namespace PlayerPotentials.Droid.Services

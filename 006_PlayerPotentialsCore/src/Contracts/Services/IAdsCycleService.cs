@@ -1,3 +1,5 @@
+using PlayerPotentials.Core.Models;
+
 namespace PlayerPotentials.Core.Contracts.Services
 {
     /// <summary>
@@ -6,7 +8,7 @@ namespace PlayerPotentials.Core.Contracts.Services
     public interface IAdsCycleService
     {
         bool AdsEligible();
-        bool CanShowInterstitialAds();
+        bool CanShowInterstitialAds(AdCycleType adCycleType = AdCycleType.All);
         void ResetInterstitialAdsCycleCounterOnNewSession();
         void RevertInterstitialAdsCounter();
     }

@@ -37,6 +37,7 @@ namespace PlayerPotentials.Core.Contracts.Services
         void TrackError(Exception exception, ErrorAttachmentLog[] attachments = null);
         void TrackRater(string dialogTitle, bool result);
         void TrackDbFileRestError(object error);
+        void TrackAdFailure(AdType adType, object error);
         void TrackiOSAdConsent(string consentResult);
     }
 }

@@ -14,6 +14,7 @@ using PlayerPotentials.Core.ViewModels.Main;
 using PlayerPotentials.Core.ViewModels.Menu;
 using PlayerPotentials.Droid.Helpers;
 using PlayerPotentials.Droid.Resources;
+using PlayerPotentials.Droid.Views._Base;
 
 namespace PlayerPotentials.Droid.Views.Menu
 {
@@ -128,37 +129,25 @@ namespace PlayerPotentials.Droid.Views.Menu
             switch (itemId)
             {
                 case Resource.Id.nav_favorites:
-                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.FAVORITE);
+                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.Favorites);
                 break;
                 case Resource.Id.nav_wonderkids:
-                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.WONDERKID);
+                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.Wonderkids);
                 break;
                 case Resource.Id.nav_hidden_gem:
-                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.HIDDENGEM);
+                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.Hiddengems);
                 break;
                 case Resource.Id.nav_highest_growth:
-                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.HIGHESTGROWTH);
+                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.Highestgrowths);
                 break;
                 case Resource.Id.nav_free_agent:
-                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.FREEAGENT);
-                break;
-                case Resource.Id.nav_new_players:
-                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.NEWPLAYER);
-                break;
-                case Resource.Id.nav_teams:
-                ViewModel.ShowTeamsCommand.Execute();
+                ViewModel.MenuQueryActionClickCommand.Execute(QueryType.FreeAgents);
                 break;
                 case Resource.Id.nav_database:
                 ViewModel.ShowDatabaseCommand.Execute();
                 break;
-                case Resource.Id.nav_player_quiz:
-                ViewModel.StartGameCommand.Execute();
-                break;
                 case Resource.Id.nav_settings:
                 ViewModel.ShowSettingsCommand.Execute();
-                break;
-                case Resource.Id.nav_squad_builder:
-                ViewModel.ShowSquadBuilderCommand.Execute();
                 break;
             }
         }

@@ -1,0 +1,7 @@
+namespace PlayerPotentials.Core.Models
+{
+    public enum AdType
+    {
+        Rewarded
+    }
+}

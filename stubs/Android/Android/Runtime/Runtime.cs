@@ -38,6 +38,35 @@ namespace Android.Runtime
         public bool DoNotGenerateAcw { get; set; }
     }
 
+    // The Xamarin linker's keep marker; nothing is linked here.
+    [AttributeUsage(AttributeTargets.All)]
+    public sealed class PreserveAttribute : Attribute
+    {
+        public bool AllMembers;
+        public bool Conditional;
+    }
+
+    // Names the app's generated Resource class; the stand-in finds the app's resource ids through it.
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class ResourceDesignerAttribute : Attribute
+    {
+        public ResourceDesignerAttribute(string fullName)
+        {
+            FullName = fullName;
+        }
+
+        public string FullName { get; }
+        public bool IsApplication { get; set; }
+    }
+
+    // Library resource ids need no renumbering here: there is one resource table, the app's.
+    public static class ResourceIdManager
+    {
+        public static void UpdateIdValues()
+        {
+        }
+    }
+
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
     public sealed class GeneratedEnumAttribute : Attribute
     {

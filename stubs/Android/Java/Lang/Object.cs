@@ -44,6 +44,9 @@ namespace Java.Lang
             return GetObject<T>(handle, transfer);
         }
 
+        // A managed string stands for a java.lang.String wherever an object is taken (e.g. View.Tag).
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+
         public void Dispose()
         {
             Dispose(true);

@@ -1,0 +1,95 @@
+// Stand-in for Mono.Android's android.app.Application: the app's process-wide context. The host
+// creates the app's [Application] class and calls OnCreate; activities report their lifecycle to
+// the registered callbacks, in registration order.
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.App
+{
+    [Register("android/app/Application", DoNotGenerateAcw = true)]
+    public class Application : ContextWrapper
+    {
+        private static Application _current;
+        private readonly List<IActivityLifecycleCallbacks> _callbacks = new List<IActivityLifecycleCallbacks>();
+
+        public Application() : base((Context)null)
+        {
+            _current = this;
+        }
+
+        protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+            _current = this;
+        }
+
+        // The app's Application, or a plain one when the app has not created its own yet.
+        public static Context Context => Current;
+
+        // Posts to the main thread, which runs the work at once (after the work it is running).
+        public static SynchronizationContext SynchronizationContext { get; } = new MainThreadSynchronizationContext();
+
+        internal static Application Current => _current ?? new Application();
+
+        public override Context ApplicationContext => this;
+
+        public virtual void OnCreate()
+        {
+        }
+
+        public virtual void OnTerminate()
+        {
+        }
+
+        public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback)
+        {
+            lock (_callbacks)
+            {
+                _callbacks.Add(callback);
+            }
+        }
+
+        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback)
+        {
+            lock (_callbacks)
+            {
+                _callbacks.Remove(callback);
+            }
+        }
+
+        internal void Dispatch(Action<IActivityLifecycleCallbacks> notify)
+        {
+            IActivityLifecycleCallbacks[] callbacks;
+            lock (_callbacks)
+            {
+                callbacks = _callbacks.ToArray();
+            }
+            foreach (IActivityLifecycleCallbacks callback in callbacks)
+            {
+                notify(callback);
+            }
+        }
+
+        [Register("android/app/Application$ActivityLifecycleCallbacks", "", "")]
+        public interface IActivityLifecycleCallbacks : IJavaObject
+        {
+            void OnActivityCreated(Activity activity, Bundle savedInstanceState);
+            void OnActivityStarted(Activity activity);
+            void OnActivityResumed(Activity activity);
+            void OnActivityPaused(Activity activity);
+            void OnActivityStopped(Activity activity);
+            void OnActivitySaveInstanceState(Activity activity, Bundle outState);
+            void OnActivityDestroyed(Activity activity);
+        }
+
+        private sealed class MainThreadSynchronizationContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state) => new Handler(Looper.MainLooper).Post(() => d(state));
+
+            public override void Send(SendOrPostCallback d, object state) => d(state);
+        }
+    }
+}

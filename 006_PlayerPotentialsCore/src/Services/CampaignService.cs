@@ -1,4 +1,5 @@
 using MvvmCross.Localization;
+using PlayerPotentials.Core.Constants;
 using PlayerPotentials.Core.Contracts;
 using PlayerPotentials.Core.Contracts.Services;
 using PlayerPotentials.Core.Models;
@@ -22,12 +23,12 @@ namespace PlayerPotentials.Core.Services
         {
             if (DeviceInfo.Platform == DevicePlatform.Android)
             {
-                _restClient =  RestService.For<IDroidRestClient>("http://203.0.113.10/api",
+                _restClient =  RestService.For<IDroidRestClient>(GeneralConstants.WebApiBaseAddress,
                 new RefitSettings(new NewtonsoftJsonContentSerializer()));
             }
             else
             {
-                _restClient =  RestService.For<ITouchRestClient>("http://203.0.113.10/api",
+                _restClient =  RestService.For<ITouchRestClient>(GeneralConstants.WebApiBaseAddress,
                 new RefitSettings(new NewtonsoftJsonContentSerializer()));
             }
 
@@ -38,7 +39,7 @@ namespace PlayerPotentials.Core.Services
         {
             var storedCampaignIdList = GetStoredCampaignIds();
 
-            var campaigns = (await _restClient.GetCampaigns()).Where(f => f.IsActive).ToList();
+            var campaigns = (await (_restClient is IDroidRestClient droidClient ? droidClient.GetCampaigns() : ((ITouchRestClient)_restClient).GetCampaigns())).Where(f => f.IsActive).ToList();
 
             if (campaigns.Count > 0)
             {

@@ -9,6 +9,7 @@ using MvvmCross.Commands;
 using MvvmCross.Localization;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
+using PlayerPotentials.Core.Constants;
 using PlayerPotentials.Core.Contracts;
 using PlayerPotentials.Core.Contracts.Services;
 using PlayerPotentials.Core.Contracts.Services.Data;
@@ -53,9 +54,9 @@ namespace PlayerPotentials.Core.ViewModels
             _navigationService = navigationService;
 
             if (DeviceInfo.Platform == DevicePlatform.Android)
-                _restClient = RestService.For<IDroidRestClient>("http://203.0.113.10/api", new RefitSettings(new NewtonsoftJsonContentSerializer()));
+                _restClient = RestService.For<IDroidRestClient>(GeneralConstants.WebApiBaseAddress, new RefitSettings(new NewtonsoftJsonContentSerializer()));
             else
-                _restClient = RestService.For<ITouchRestClient>("http://203.0.113.10/api", new RefitSettings(new NewtonsoftJsonContentSerializer()));
+                _restClient = RestService.For<ITouchRestClient>(GeneralConstants.WebApiBaseAddress, new RefitSettings(new NewtonsoftJsonContentSerializer()));
         }
 
         public override async Task Initialize()

@@ -1,4 +1,5 @@
-// Stand-in for Xamarin.Essentials' ColorConverters: hex text to System.Drawing.Color.
+// Stand-in for Xamarin.Essentials' ColorConverters and ColorExtensions: hex text to
+// System.Drawing.Color, and System.Drawing.Color to the phone's Android.Graphics.Color.
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -35,5 +36,10 @@ namespace Xamarin.Essentials
             var argb = uint.Parse(digits, NumberStyles.HexNumber, CultureInfo.InvariantCulture);
             return Color.FromArgb(unchecked((int)argb));
         }
+    }
+
+    public static class ColorExtensions
+    {
+        public static Android.Graphics.Color ToPlatformColor(this Color color) => new Android.Graphics.Color(color.R, color.G, color.B, color.A);
     }
 }

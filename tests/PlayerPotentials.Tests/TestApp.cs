@@ -2,8 +2,12 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using AndroidHost;
+using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Core;
+using MvvmCross.Presenters;
+using MvvmCross.ViewModels;
 using PlayerPotentials.Core;
 using PlayerPotentials.Localization;
 using Xunit;
@@ -13,8 +17,9 @@ using Xunit;
 namespace PlayerPotentials.Tests
 {
     /// <summary>
-    /// Each test gets a fresh data folder (HOME, as runs do), a fresh container and the machine's
-    /// neutral culture, since a language change sets the process's cultures.
+    /// Each test gets a fresh data folder (HOME, as runs do), a fresh container, the machine's
+    /// neutral culture (a language change sets the process's cultures), no web API unless the test
+    /// starts one, and no answers to dialogs unless it gives them.
     /// </summary>
     public abstract class TestApp : IDisposable
     {
@@ -28,6 +33,8 @@ namespace PlayerPotentials.Tests
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
             LanguageResource.Culture = null;
+            Environment.SetEnvironmentVariable("PLAYERPOTENTIALS_WEB_API", "http://127.0.0.1:1/api");
+            Console.SetIn(new StringReader(""));
         }
 
         protected string Home { get; }
@@ -36,6 +43,15 @@ namespace PlayerPotentials.Tests
         /// The core as App.Initialize registers it, without the phone.
         /// </summary>
         protected static void InitializeCore() => new MvxSetup<App>().Initialize();
+
+        /// <summary>
+        /// The app as AndroidHost starts it: its Application class, then its MainLauncher activity.
+        /// </summary>
+        protected static void StartApp() => Phone.Start("PlayerPotentials.Droid");
+
+        protected static MvxViewPresenter Presenter => (MvxViewPresenter)Mvx.IoCProvider.Resolve<IMvxViewPresenter>();
+
+        protected static IMvxViewModel Top => Presenter.Shown[Presenter.Shown.Count - 1];
 
         public void Dispose()
         {

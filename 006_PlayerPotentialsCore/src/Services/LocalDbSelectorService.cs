@@ -61,7 +61,7 @@ namespace PlayerPotentials.Core.Services
 
             //Check if file exists in local let's try to copy it if exists in assets folder
             if (!_fileService.ExistsInLocal(fileLocalPath) &&
-                _fileService.ExistsInAssets(fileLocalPath))
+                _fileService.ExistsInAssets(dbFileName))
                 _databaseCopierService.CopyDatabaseFromAssetFolder(dbFileName, fileLocalPath);
 
             //Check for database integrity

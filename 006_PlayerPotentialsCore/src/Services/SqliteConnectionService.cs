@@ -53,7 +53,7 @@ namespace PlayerPotentials.Core.Services
             {
                 //Check DB file is in local otherwise try to copy
                 //Check DB is there if not copy db file to from assets folder
-                if (!_fileService.ExistsInLocal(dbPath) && _fileService.ExistsInAssets(dbPath))
+                if (!_fileService.ExistsInLocal(dbPath) && _fileService.ExistsInAssets(dbFileName))
                 {
                     var path = _fileService.GetStorageFolderPath();
 

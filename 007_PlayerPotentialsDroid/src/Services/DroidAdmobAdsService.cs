@@ -11,6 +11,7 @@ using Android.Views;
 using Android.Widget;
 using Google.Ads.Mediation.Admob;
 using Java.Lang;
+using JetBrains.Annotations;
 using Plugin.CurrentActivity;
 using PlayerPotentials.Core.Constants;
 using PlayerPotentials.Core.Contracts.Services;

@@ -25,6 +25,14 @@ namespace Android.App
             }
         }
 
+        internal static void Clear()
+        {
+            lock (_activities)
+            {
+                _activities.Clear();
+            }
+        }
+
         internal static void Add(Activity activity)
         {
             lock (_activities)

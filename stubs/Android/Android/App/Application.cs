@@ -21,9 +21,11 @@ namespace Android.App
             _current = this;
         }
 
+        // The app's own Application starts a new process: no activity of an earlier one is left.
         protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
             _current = this;
+            ActivityStack.Clear();
         }
 
         // The app's Application, or a plain one when the app has not created its own yet.

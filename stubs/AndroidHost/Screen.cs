@@ -166,7 +166,7 @@ namespace AndroidHost
             {
                 var bounds = text.Split("..");
                 var boundType = type.GetGenericArguments()[0];
-                return Activator.CreateInstance(type, Convert(bounds[0], boundType, viewModel), Convert(bounds[1], boundType, viewModel));
+                return Activator.CreateInstance(type, Convert(bounds[0], boundType, viewModel), Convert(bounds[1], boundType, viewModel), null);
             }
             if (type == typeof(object) || type == typeof(IComparable))
             {

@@ -53,6 +53,21 @@ namespace PlayerPotentials.Tests
 
         protected static IMvxViewModel Top => Presenter.Shown[Presenter.Shown.Count - 1];
 
+        /// <summary>
+        /// Waits for what a command started off the caller's thread (a navigation, a search).
+        /// </summary>
+        protected static T WaitFor<T>(Func<T> value) where T : class
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(10);
+            while (value() == null && DateTime.UtcNow < deadline)
+            {
+                Thread.Sleep(20);
+            }
+            return value() ?? throw new TimeoutException();
+        }
+
+        protected static TViewModel WaitForTop<TViewModel>() where TViewModel : class => WaitFor(() => Top as TViewModel);
+
         public void Dispose()
         {
             MvxSingleton.ClearAllSingletons();

@@ -1,6 +1,7 @@
 using System.Linq;
 using PlayerPotentials.Core.Data;
 using PlayerPotentials.Core.Data.Entities;
+using PlayerPotentials.Core.Helpers;
 using PlayerPotentials.Core.Models;
 
 namespace PlayerPotentials.Core.Extensions
@@ -71,16 +72,16 @@ namespace PlayerPotentials.Core.Extensions
         /// </summary>
         public static IQueryable<Player> AttributesQuery(this IQueryable<Player> queryable, Query query, MeasurementType measurementType) =>
             queryable
-                .If(query.AttributesQuery.HeightCm.IsEnabled && measurementType == MeasurementType.Metric, q => q.Where(w => System.Convert.ToInt32(w.HeightCm) >= System.Convert.ToInt32(query.AttributesQuery.HeightCm.Range.Minimum) && System.Convert.ToInt32(w.HeightCm) <= System.Convert.ToInt32(query.AttributesQuery.HeightCm.Range.Maximum)))
-                .If(query.AttributesQuery.HeightInch.IsEnabled && measurementType == MeasurementType.Imperial, q => q.Where(w => System.Convert.ToInt32(w.HeightInch) >= System.Convert.ToInt32(query.AttributesQuery.HeightInch.Range.Minimum) && System.Convert.ToInt32(w.HeightInch) <= System.Convert.ToInt32(query.AttributesQuery.HeightInch.Range.Maximum)))
-                .If(query.AttributesQuery.WeightKg.IsEnabled && measurementType == MeasurementType.Metric, q => q.Where(w => System.Convert.ToInt32(w.WeightKg) >= System.Convert.ToInt32(query.AttributesQuery.WeightKg.Range.Minimum) && System.Convert.ToInt32(w.WeightKg) <= System.Convert.ToInt32(query.AttributesQuery.WeightKg.Range.Maximum)))
-                .If(query.AttributesQuery.WeightLbs.IsEnabled && measurementType == MeasurementType.Imperial, q => q.Where(w => System.Convert.ToInt32(w.WeightLbs) >= System.Convert.ToInt32(query.AttributesQuery.WeightLbs.Range.Minimum) && System.Convert.ToInt32(w.WeightLbs) <= System.Convert.ToInt32(query.AttributesQuery.WeightLbs.Range.Maximum)))
-                .If(query.AttributesQuery.TotalStats.IsEnabled, q => q.Where(w => System.Convert.ToInt32(w.TotalStats) >= System.Convert.ToInt32(query.AttributesQuery.TotalStats.Range.Minimum) && System.Convert.ToInt32(w.TotalStats) <= System.Convert.ToInt32(query.AttributesQuery.TotalStats.Range.Maximum)))
-                .If(query.AttributesQuery.SkillMoves.IsEnabled, q => q.Where(w => System.Convert.ToInt32(w.SkillMoves) >= System.Convert.ToInt32(query.AttributesQuery.SkillMoves.Range.Minimum) && System.Convert.ToInt32(w.SkillMoves) <= System.Convert.ToInt32(query.AttributesQuery.SkillMoves.Range.Maximum)))
-                .If(query.AttributesQuery.Reputation.IsEnabled, q => q.Where(w => System.Convert.ToInt32(w.InternationalReputation) >= System.Convert.ToInt32(query.AttributesQuery.Reputation.Range.Minimum) && System.Convert.ToInt32(w.InternationalReputation) <= System.Convert.ToInt32(query.AttributesQuery.Reputation.Range.Maximum)))
-                .If(query.AttributesQuery.WeakFoot.IsEnabled, q => q.Where(w => System.Convert.ToInt32(w.WeakFoot) >= System.Convert.ToInt32(query.AttributesQuery.WeakFoot.Range.Minimum) && System.Convert.ToInt32(w.WeakFoot) <= System.Convert.ToInt32(query.AttributesQuery.WeakFoot.Range.Maximum)))
-                .If(query.AttributesQuery.WorkRateAtt.IsEnabled, q => q.Where(w => System.Convert.ToInt32(w.WorkRateAtt) >= System.Convert.ToInt32(query.AttributesQuery.WorkRateAtt.Range.Minimum) && System.Convert.ToInt32(w.WorkRateAtt) <= System.Convert.ToInt32(query.AttributesQuery.WorkRateAtt.Range.Maximum)))
-                .If(query.AttributesQuery.WorkRateDef.IsEnabled, q => q.Where(w => System.Convert.ToInt32(w.WorkRateDef) >= System.Convert.ToInt32(query.AttributesQuery.WorkRateDef.Range.Minimum) && System.Convert.ToInt32(w.WorkRateDef) <= System.Convert.ToInt32(query.AttributesQuery.WorkRateDef.Range.Maximum)));
+                .If(query.AttributesQuery.HeightCm.IsEnabled && measurementType == MeasurementType.Metric, q => q.Where(w => w.HeightCm >= System.Convert.ToInt32(query.AttributesQuery.HeightCm.Range.Minimum) && w.HeightCm <= System.Convert.ToInt32(query.AttributesQuery.HeightCm.Range.Maximum)))
+                .If(query.AttributesQuery.HeightInch.IsEnabled && measurementType == MeasurementType.Imperial, q => q.Where(w => w.HeightInch >= (int)(ConversionHelper.ConvertInchToCm(query.AttributesQuery.HeightInch.Range.Minimum.ToString()) / 2.54m) && w.HeightInch <= (int)(ConversionHelper.ConvertInchToCm(query.AttributesQuery.HeightInch.Range.Maximum.ToString()) / 2.54m)))
+                .If(query.AttributesQuery.WeightKg.IsEnabled && measurementType == MeasurementType.Metric, q => q.Where(w => w.WeightKg >= System.Convert.ToInt32(query.AttributesQuery.WeightKg.Range.Minimum) && w.WeightKg <= System.Convert.ToInt32(query.AttributesQuery.WeightKg.Range.Maximum)))
+                .If(query.AttributesQuery.WeightLbs.IsEnabled && measurementType == MeasurementType.Imperial, q => q.Where(w => w.WeightLbs >= System.Convert.ToInt32(query.AttributesQuery.WeightLbs.Range.Minimum) && w.WeightLbs <= System.Convert.ToInt32(query.AttributesQuery.WeightLbs.Range.Maximum)))
+                .If(query.AttributesQuery.TotalStats.IsEnabled, q => q.Where(w => w.TotalStats >= System.Convert.ToInt32(query.AttributesQuery.TotalStats.Range.Minimum) && w.TotalStats <= System.Convert.ToInt32(query.AttributesQuery.TotalStats.Range.Maximum)))
+                .If(query.AttributesQuery.SkillMoves.IsEnabled, q => q.Where(w => w.SkillMoves >= System.Convert.ToInt32(query.AttributesQuery.SkillMoves.Range.Minimum) && w.SkillMoves <= System.Convert.ToInt32(query.AttributesQuery.SkillMoves.Range.Maximum)))
+                .If(query.AttributesQuery.Reputation.IsEnabled, q => q.Where(w => w.InternationalReputation >= System.Convert.ToInt32(query.AttributesQuery.Reputation.Range.Minimum) && w.InternationalReputation <= System.Convert.ToInt32(query.AttributesQuery.Reputation.Range.Maximum)))
+                .If(query.AttributesQuery.WeakFoot.IsEnabled, q => q.Where(w => w.WeakFoot >= System.Convert.ToInt32(query.AttributesQuery.WeakFoot.Range.Minimum) && w.WeakFoot <= System.Convert.ToInt32(query.AttributesQuery.WeakFoot.Range.Maximum)))
+                .If(query.AttributesQuery.WorkRateAtt.IsEnabled, q => q.Where(w => w.WorkRateAtt >= System.Convert.ToInt32(query.AttributesQuery.WorkRateAtt.Range.Minimum) && w.WorkRateAtt <= System.Convert.ToInt32(query.AttributesQuery.WorkRateAtt.Range.Maximum)))
+                .If(query.AttributesQuery.WorkRateDef.IsEnabled, q => q.Where(w => w.WorkRateDef >= System.Convert.ToInt32(query.AttributesQuery.WorkRateDef.Range.Minimum) && w.WorkRateDef <= System.Convert.ToInt32(query.AttributesQuery.WorkRateDef.Range.Maximum)));
 
         /// <summary>
         /// Applies one inclusive range filter to each enabled money field, using the column that

@@ -39,16 +39,12 @@ namespace PlayerPotentials.Core.Models
         public TypeCode DataType { get; }
 
         /// <summary>
-        /// The data type is the type of the bounds' values.
+        /// Without a data type, the type of the bounds' values is taken.
         /// </summary>
-        public Range(T minimum, T maximum) : this(minimum, maximum, Convert.GetTypeCode(minimum))
-        {
-        }
-
-        public Range(T minimum, T maximum, TypeCode dataType)
+        public Range(T minimum, T maximum, TypeCode? dataType = null)
         {
 
-            DataType = dataType;
+            DataType = dataType ?? Convert.GetTypeCode(minimum);
             
             // The bounds are stored in order. Range(10, 5, ...) reads back as [5 - 10], and equal
             // bounds give the same result from either branch.

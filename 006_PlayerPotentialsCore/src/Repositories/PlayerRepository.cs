@@ -199,10 +199,10 @@ namespace PlayerPotentials.Core.Repositories
                 .Include(i => i.Club)
                 .ThenInclude(i => i.League)
                 .Where(w => w.Potential - w.Overall >= 20)
-                .OrderByDescending(o => o.Potential - o.Overall)
                 .UserSelectedOrderWithDefaultOrder(query)
                 .If(query.OrderBy == null, q => q
-                    .OrderByDescending(o => o.Potential)
+                    .OrderByDescending(o => o.Potential - o.Overall)
+                    .ThenByDescending(o => o.Potential)
                     .ThenByDescending(o => o.Overall)
                     .ThenBy(o => o.Age))
                 .ToList();

@@ -1,14 +1,20 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using Android.App;
+using Android.Gms.Ads;
+using Android.Widget;
 using AndroidHost;
 using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Core;
+using MvvmCross.Platforms.Android;
 using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
 using PlayerPotentials.Core;
+using PlayerPotentials.Droid;
 using PlayerPotentials.Localization;
 using Xunit;
 
@@ -57,6 +63,31 @@ namespace PlayerPotentials.Tests
         {
             MvxSingleton.ClearAllSingletons();
             Directory.Delete(Home, true);
+        }
+
+        protected static T Shown<T>() => Presenter.Shown.OfType<T>().Last();
+
+        protected static Activity Activity => Mvx.IoCProvider.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
+
+        protected static bool BannerShown => Activity.FindViewById<LinearLayout>(Resource.Id.mainLinearLayout).GetChildAt(0) is AdView;
+
+        /// <summary>
+        /// The app started again on the same data folder, as after its process ended.
+        /// </summary>
+        protected static void RestartApp()
+        {
+            MvxSingleton.ClearAllSingletons();
+            StartApp();
+        }
+
+        /// <summary>
+        /// What the app prints from here on (dialogs, toasts, ads).
+        /// </summary>
+        protected static StringWriter CaptureOutput()
+        {
+            var output = new StringWriter();
+            Console.SetOut(output);
+            return output;
         }
     }
 }

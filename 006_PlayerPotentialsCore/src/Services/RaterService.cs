@@ -38,6 +38,9 @@ namespace PlayerPotentials.Core.Services
             _textProvider = textProvider;
             _appCenterService = appCenterService;
             _raterData = GetRaterData();
+            // Made once per app start (the main screen asks for it), so each start is counted here.
+            _raterData.RatingAppRunCount++;
+            SetRaterData(_raterData);
         }
 
         public async System.Threading.Tasks.Task CheckForReviewDialogNeedsToBeShowed()

@@ -53,18 +53,18 @@ namespace PlayerPotentials.Droid.Services
                 if (Mvx.IoCProvider.CanResolve<IAdsCycleService>())
                 {
                     var adsCycleService = Mvx.IoCProvider.Resolve<IAdsCycleService>();
-                    if (adsCycleService != null &&
-                        adsCycleService.AdsEligible())
+                    if (adsCycleService != null)
                     {
-                        // Config is loaded once, on the first eligible foreground start.
+                        // Config is loaded once, on the first foreground start.
                         if (_configurationService == null)
                         {
                             _configurationService = Mvx.IoCProvider.Resolve<IConfigurationService>();
                             _configurationService.LoadConfig();
                         }
 
-                        // The provider is picked once; later starts reuse whatever was registered.
-                        // Unity is used when Play services are unavailable, AdMob otherwise.
+                        // The provider is picked once, for pro users too (screens resolve it and each
+                        // of its methods checks eligibility); later starts reuse whatever was
+                        // registered. Unity is used when Play services are unavailable, AdMob otherwise.
                         if (!Mvx.IoCProvider.CanResolve<IAdsService>())
                         {
                             if (!_configurationService.IsGooglePlayServiceAvailable)
@@ -77,7 +77,8 @@ namespace PlayerPotentials.Droid.Services
                             }
                         }
 
-                        _appOpenAdManager.ShowAdIfAvailable(CrossCurrentActivity.Current.Activity, OnShowAdCompleteListener);
+                        if (adsCycleService.AdsEligible())
+                            _appOpenAdManager.ShowAdIfAvailable(CrossCurrentActivity.Current.Activity, OnShowAdCompleteListener);
                     }
                 }
             }

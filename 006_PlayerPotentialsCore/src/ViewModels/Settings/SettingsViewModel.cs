@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.Localization;
+using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using PlayerPotentials.Core.Contracts;
 using PlayerPotentials.Core.Contracts.Services;
@@ -42,6 +43,15 @@ namespace PlayerPotentials.Core.ViewModels.Settings
         {
             await base.Initialize();
             Title = TextProvider.GetText("", "", "Title.Settings");
+        }
+
+        /// <summary>
+        /// The settings fragment this screen contains is shown with it.
+        /// </summary>
+        public override void ViewCreated()
+        {
+            base.ViewCreated();
+            Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<SettingsFragmentViewModel>();
         }
     }
 

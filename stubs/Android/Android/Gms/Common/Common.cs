@@ -1,4 +1,5 @@
-// Stand-in for Play services' availability check: the services report available.
+// Stand-in for Play services' availability check: the services report available, unless the phone
+// is started without them (ANDROIDHOST_PLAY_SERVICES=missing).
 using Android.App;
 using Android.Content;
 using Android.Runtime;
@@ -24,7 +25,8 @@ namespace Android.Gms.Common
 
         public static GoogleApiAvailability Instance { get; } = new GoogleApiAvailability();
 
-        public int IsGooglePlayServicesAvailable(Context context) => ConnectionResult.Success;
+        public int IsGooglePlayServicesAvailable(Context context) =>
+            System.Environment.GetEnvironmentVariable("ANDROIDHOST_PLAY_SERVICES") == "missing" ? ConnectionResult.ServiceMissing : ConnectionResult.Success;
 
         // The errors the user can fix (install, update, enable).
         public bool IsUserResolvableError(int errorCode)

@@ -1,7 +1,7 @@
 // Stand-in for the phone: it creates the app's [Application] class and launches its MainLauncher
 // activity as Android would, then acts as the screen: it prints the top screen (its view model) and
 // reads the user's actions from standard input, one a line:
-//   show | tap <Command> [argument] | set <Property.Path> <value> | back | use <ViewModelTypeName> | quit
+//   show [<Path>] | tap <[Row.]Command> [argument] | set <Property.Path> <value> | back | use <ViewModelTypeName> | quit
 using System;
 using System.Linq;
 using System.Threading;

@@ -60,6 +60,17 @@ namespace AndroidHost
             switch (verb)
             {
                 case "show":
+                    // One part of the screen in full, e.g. a row's file: show Items[0].FileInfo
+                    if (rest.Length > 0)
+                    {
+                        var part = Resolve(Current, rest);
+                        var text = new StringBuilder();
+                        foreach (var property in Properties(part.GetType()))
+                        {
+                            Write(text, $"{rest}.{property.Name}", SafeGet(property, part), 1);
+                        }
+                        Console.Write(text);
+                    }
                     break;
                 case "tap":
                     Tap(rest);
@@ -88,8 +99,11 @@ namespace AndroidHost
             var name = space < 0 ? text : text.Substring(0, space);
             var argument = space < 0 ? null : text.Substring(space + 1);
             var viewModel = Current;
-            var property = viewModel.GetType().GetProperty(name);
-            if (property != null && property.GetValue(viewModel) is ICommand command)
+            // A command of a list row (a row's button): Items[0].DownloadCommand.
+            var dot = name.LastIndexOf('.');
+            var target = dot < 0 ? viewModel : Resolve(viewModel, name.Substring(0, dot));
+            var property = target.GetType().GetProperty(name.Substring(dot + 1));
+            if (property != null && property.GetValue(target) is ICommand command)
             {
                 var parameterType = command.GetType().GetInterfaces()
                     .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IMvxCommand<>))

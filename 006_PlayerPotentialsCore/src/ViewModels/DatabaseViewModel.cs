@@ -80,6 +80,11 @@ namespace PlayerPotentials.Core.ViewModels
                     var problemDetails = await exception.GetContentAsAsync<object>();
                     _appCenterService.TrackDbFileRestError(problemDetails);
                 }
+                catch (ApiRequestException)
+                {
+                    // The server could not be reached: no response, so no ApiException.
+                    IsConnectionErrorOccurred = true;
+                }
             }
             else
             {

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -15,7 +14,6 @@ using PlayerPotentials.Droid;
 using PlayerPotentials.Droid.Services;
 using PlayerPotentials.Droid.Services.AdsServices;
 using PlayerPotentials.Droid.Views;
-using PlayerPotentials.Server;
 using Plugin.InAppBilling;
 using Xunit;
 
@@ -77,33 +75,6 @@ namespace PlayerPotentials.Tests
             Assert.IsType<PlayerDetailsViewModel>(Top);
             Assert.Contains("[ad] native ad shown", output.ToString());
             Assert.Equal(1, Activity.FindViewById<LinearLayout>(Resource.Id.linearLayoutNativeAdsHolder).ChildCount);
-        }
-
-        [Fact]
-        public async Task ARewardedAdIsLoadedOnTheFirstAskAndGrantsTheDownloadOnTheNext()
-        {
-            DroidAdmobAdsService.RewardedAd = null;
-            var folder = Directory.CreateDirectory(Path.Combine(Home, "server")).FullName;
-            File.Copy(Path.Combine(AppContext.BaseDirectory, "Assets", "players_v1.db3"), Path.Combine(folder, "players_v2.db3"));
-            await using var server = WebApi.Create(folder, "http://127.0.0.1:0");
-            await server.StartAsync();
-            Environment.SetEnvironmentVariable("PLAYERPOTENTIALS_WEB_API", server.Urls.First() + "/api");
-            StartApp();
-            await Shown<MenuViewModel>().ShowDatabaseCommand.ExecuteAsync();
-            var row = Assert.Single(Assert.IsType<DatabaseViewModel>(Top).Items);
-            var output = CaptureOutput();
-
-            Console.SetIn(new StringReader("2\n2\n"));
-            await ((IMvxAsyncCommand)row.DownloadCommand).ExecuteAsync();
-            Assert.DoesNotContain("[ad]", output.ToString());
-            await ((IMvxAsyncCommand)row.DownloadCommand).ExecuteAsync();
-            Assert.Contains("[ad] rewarded ad shown, reward granted", output.ToString());
-            for (var i = 0; i < 100 && !row.FileInfo.IsDownloaded; i++)
-            {
-                await Task.Delay(50);
-            }
-
-            Assert.True(row.FileInfo.IsDownloaded);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Threading;
 using Android.App;
@@ -14,6 +15,7 @@ using MvvmCross.Platforms.Android;
 using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
 using PlayerPotentials.Core;
+using PlayerPotentials.Core.Extensions;
 using PlayerPotentials.Droid;
 using PlayerPotentials.Localization;
 using Xunit;
@@ -53,7 +55,17 @@ namespace PlayerPotentials.Tests
         /// <summary>
         /// The app as AndroidHost starts it: its Application class, then its MainLauncher activity.
         /// </summary>
-        protected static void StartApp() => Phone.Start("PlayerPotentials.Droid");
+        protected static void StartApp()
+        {
+            Phone.Start("PlayerPotentials.Droid");
+            // Each start is a new process for the app: the statics that keep its services take this
+            // start's, as a new process would.
+            foreach (var field in new[] { "_settingsService", "_textProvider" })
+            {
+                var info = typeof(PlayerExtension).GetField(field, BindingFlags.NonPublic | BindingFlags.Static);
+                info.SetValue(null, Mvx.IoCProvider.Resolve(info.FieldType));
+            }
+        }
 
         protected static MvxViewPresenter Presenter => (MvxViewPresenter)Mvx.IoCProvider.Resolve<IMvxViewPresenter>();
 

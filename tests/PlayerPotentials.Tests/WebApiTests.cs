@@ -64,7 +64,7 @@ namespace PlayerPotentials.Tests
 
         private static async Task<DatabaseViewModel> OpenDatabaseScreen()
         {
-            DroidAdmobAdsService.RewardedAd = null; // a fresh process has no rewarded ad loaded yet
+            DroidAdmobAdsService.RewardedAd = null; // a fresh process has no rewarded ad loaded
             await Presenter.Shown.OfType<MenuViewModel>().Single().ShowDatabaseCommand.ExecuteAsync();
             return Assert.IsType<DatabaseViewModel>(Top);
         }
@@ -94,12 +94,11 @@ namespace PlayerPotentials.Tests
             Assert.False(Mvx.IoCProvider.Resolve<IConfigurationService>().IsProModeActive);
             Assert.False(File.Exists(Path.Combine(Documents, "players_v2.db3")));
 
-            // Watch an Ad: the first request loads an ad, the second shows it and its reward downloads.
-            // Progress reports run on pool threads, in no fixed order, so each value is recorded.
+            // Watch an Ad: the ad the screen loaded shows, and its reward downloads. Progress reports
+            // run on pool threads, in no fixed order, so each value is recorded.
             var progress = new ConcurrentBag<double>();
             row.PropertyChanged += (sender, e) => progress.Add(row.Progress);
-            Console.SetIn(new StringReader("Watch an Ad\nWatch an Ad\n"));
-            await ((IMvxAsyncCommand)row.DownloadCommand).ExecuteAsync();
+            Console.SetIn(new StringReader("Watch an Ad\n"));
             await ((IMvxAsyncCommand)row.DownloadCommand).ExecuteAsync();
             WaitFor(() => row.FileInfo.IsDownloaded && !row.IsDownloading && progress.Contains(100));
             Assert.True(File.Exists(Path.Combine(Documents, "players_v2.db3")));
@@ -143,8 +142,7 @@ namespace PlayerPotentials.Tests
             StartApp();
             var row = Assert.Single((await OpenDatabaseScreen()).Items);
 
-            Console.SetIn(new StringReader("Watch an Ad\nWatch an Ad\n"));
-            await ((IMvxAsyncCommand)row.DownloadCommand).ExecuteAsync();
+            Console.SetIn(new StringReader("Watch an Ad\n"));
             await ((IMvxAsyncCommand)row.DownloadCommand).ExecuteAsync();
             Assert.True(row.IsDownloading);
             row.CancelCommand.Execute(null);

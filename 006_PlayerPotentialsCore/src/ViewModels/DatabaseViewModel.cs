@@ -64,6 +64,8 @@ namespace PlayerPotentials.Core.ViewModels
 
             await base.Initialize();
             Title = TextProvider.GetText("", "", "Sidemenu.Databases");
+            // The rewarded ad a download may ask for is loaded ahead, so it can show when asked.
+            _adsService.LoadRewardedAds();
 
             var localDbFiles = _dbSelectorService.GetLocalDatabasePaths();
 

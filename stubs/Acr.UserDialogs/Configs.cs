@@ -37,8 +37,6 @@ namespace Acr.UserDialogs
 
     public class ActionSheetConfig
     {
-        public string Title { get; set; }
-
         public string Message { get; set; }
 
         public bool UseBottomSheet { get; set; }

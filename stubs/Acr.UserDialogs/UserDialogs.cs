@@ -25,7 +25,7 @@ namespace Acr.UserDialogs
         /// </summary>
         public IDisposable ActionSheet(ActionSheetConfig config)
         {
-            Console.Out.WriteLine($"Action sheet: {config.Title}".TrimEnd());
+            Console.Out.WriteLine("Action sheet:");
             if (!string.IsNullOrEmpty(config.Message))
             {
                 Console.Out.WriteLine(config.Message);

@@ -1,36 +1,23 @@
-// Stand-in for Microsoft.AppCenter.Analytics: keeps the tracked events in memory and prints each.
+// Stand-in for Microsoft.AppCenter.Analytics: keeps and prints each tracked event.
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Microsoft.AppCenter.Analytics
 {
-    public class TrackedEvent
-    {
-        public TrackedEvent(string name, IDictionary<string, string> properties)
-        {
-            Name = name;
-            Properties = properties;
-        }
-
-        public string Name { get; }
-
-        public IDictionary<string, string> Properties { get; }
-    }
-
     public static class Analytics
     {
-        private static readonly List<TrackedEvent> _trackedEvents = new List<TrackedEvent>();
+        private static readonly List<(string Name, IDictionary<string, string> Properties)> _trackedEvents =
+            new List<(string Name, IDictionary<string, string> Properties)>();
 
-        public static IReadOnlyList<TrackedEvent> TrackedEvents => _trackedEvents;
+        public static IReadOnlyList<(string Name, IDictionary<string, string> Properties)> TrackedEvents => _trackedEvents;
 
         public static void TrackEvent(string name, IDictionary<string, string> properties = null)
         {
-            var copy = properties == null ? null : new Dictionary<string, string>(properties);
             lock (_trackedEvents)
             {
-                _trackedEvents.Add(new TrackedEvent(name, copy));
+                _trackedEvents.Add((name, properties));
             }
-            var text = copy == null ? "" : " " + string.Join(", ", copy.Select(x => $"{x.Key}={x.Value}"));
+            var text = properties == null ? "" : " " + string.Join(", ", properties.Select(x => $"{x.Key}={x.Value}"));
             System.Console.Out.WriteLine($"AppCenter event: {name}{text}".Replace("\r", "").Replace('\n', ' '));
         }
     }

@@ -2,11 +2,9 @@
 // that delivers each published message synchronously on the publishing thread.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using MvvmCross.IoC;
-using MvvmCross.Plugin;
 
 namespace MvvmCross.Plugin.Messenger
 {
@@ -59,24 +57,7 @@ namespace MvvmCross.Plugin.Messenger
         MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak)
             where TMessage : MvxMessage;
 
-        MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak)
-            where TMessage : MvxMessage;
-
-        MvxSubscriptionToken SubscribeOnThreadPoolThread<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak)
-            where TMessage : MvxMessage;
-
-        void Unsubscribe<TMessage>(MvxSubscriptionToken subscriptionToken)
-            where TMessage : MvxMessage;
-
         void Publish<TMessage>(TMessage message)
-            where TMessage : MvxMessage;
-
-        void Publish(MvxMessage message);
-
-        bool HasSubscriptionsFor<TMessage>()
-            where TMessage : MvxMessage;
-
-        int CountSubscriptionsFor<TMessage>()
             where TMessage : MvxMessage;
     }
 
@@ -115,18 +96,6 @@ namespace MvvmCross.Plugin.Messenger
             return new MvxSubscriptionToken(subscription.Id, () => Unsubscribe(typeof(TMessage), subscription.Id), deliveryAction);
         }
 
-        public MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak)
-            where TMessage : MvxMessage =>
-            Subscribe(deliveryAction, reference);
-
-        public MvxSubscriptionToken SubscribeOnThreadPoolThread<TMessage>(Action<TMessage> deliveryAction, MvxReference reference = MvxReference.Weak)
-            where TMessage : MvxMessage =>
-            Subscribe(deliveryAction, reference);
-
-        public void Unsubscribe<TMessage>(MvxSubscriptionToken subscriptionToken)
-            where TMessage : MvxMessage =>
-            Unsubscribe(typeof(TMessage), subscriptionToken.Id);
-
         public void Publish<TMessage>(TMessage message)
             where TMessage : MvxMessage =>
             Publish((MvxMessage)message);
@@ -150,26 +119,6 @@ namespace MvvmCross.Plugin.Messenger
                 {
                     Unsubscribe(message.GetType(), subscription.Id);
                 }
-            }
-        }
-
-        public bool HasSubscriptionsFor<TMessage>()
-            where TMessage : MvxMessage =>
-            CountSubscriptionsFor<TMessage>() > 0;
-
-        /// <summary>Counts live subscriptions; weak ones whose subscriber was collected are dropped first.</summary>
-        public int CountSubscriptionsFor<TMessage>()
-            where TMessage : MvxMessage
-        {
-            lock (_subscriptions)
-            {
-                if (!_subscriptions.TryGetValue(typeof(TMessage), out var list))
-                {
-                    return 0;
-                }
-
-                list.RemoveAll(s => !s.IsAlive);
-                return list.Count;
             }
         }
 
@@ -202,8 +151,6 @@ namespace MvvmCross.Plugin.Messenger
             }
 
             public Guid Id { get; }
-
-            public bool IsAlive => _strongAction != null || _weakTarget.IsAlive;
 
             /// <summary>False when the weak target is gone.</summary>
             public bool Deliver(MvxMessage message)

@@ -18,11 +18,8 @@ namespace MvvmCross.Binding
 {
     public enum MvxBindingMode
     {
-        Default,
         TwoWay,
-        OneWay,
-        OneTime,
-        OneWayToSource
+        OneWay
     }
 
     internal static class MvxValueConversion
@@ -88,8 +85,6 @@ namespace MvvmCross.Binding.Bindings.Target
 {
     public interface IMvxTargetBinding : IDisposable
     {
-        Type TargetType { get; }
-        MvxBindingMode DefaultMode { get; }
         void SetValue(object value);
     }
 

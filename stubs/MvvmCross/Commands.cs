@@ -1,4 +1,4 @@
-// Stand-in for MvvmCross's commands: MvxCommand, MvxCommand<T>, MvxAsyncCommand, MvxAsyncCommand<T>.
+// Stand-in for MvvmCross's commands: MvxCommand, MvxCommand<T> and MvxAsyncCommand.
 using System;
 using System.Globalization;
 using System.Threading;
@@ -9,27 +9,16 @@ namespace MvvmCross.Commands
 {
     public interface IMvxCommand : ICommand
     {
-        void RaiseCanExecuteChanged();
         void Execute();
-        bool CanExecute();
     }
 
     public interface IMvxCommand<T> : IMvxCommand
     {
-        void Execute(T parameter);
-        bool CanExecute(T parameter);
     }
 
     public interface IMvxAsyncCommand : IMvxCommand
     {
-        bool IsRunning { get; }
         Task ExecuteAsync(object parameter = null);
-    }
-
-    public interface IMvxAsyncCommand<T> : IMvxCommand<T>
-    {
-        bool IsRunning { get; }
-        Task ExecuteAsync(T parameter);
     }
 
     public abstract class MvxCommandBase
@@ -116,8 +105,6 @@ namespace MvvmCross.Commands
 
         public bool CanExecute(object parameter) => CanExecute(ConvertParameter<T>(parameter));
 
-        public bool CanExecute() => CanExecute(default(T));
-
         public void Execute(T parameter)
         {
             if (CanExecute(parameter))
@@ -171,56 +158,6 @@ namespace MvvmCross.Commands
             try
             {
                 await _execute();
-            }
-            finally
-            {
-                Interlocked.Decrement(ref _running);
-                RaiseCanExecuteChanged();
-            }
-        }
-    }
-
-    public class MvxAsyncCommand<T> : MvxCommandBase, IMvxAsyncCommand<T>
-    {
-        private readonly Func<T, Task> _execute;
-        private readonly Func<T, bool> _canExecute;
-        private readonly bool _allowConcurrentExecutions;
-        private int _running;
-
-        public MvxAsyncCommand(Func<T, Task> execute, Func<T, bool> canExecute = null, bool allowConcurrentExecutions = false)
-        {
-            _execute = execute;
-            _canExecute = canExecute;
-            _allowConcurrentExecutions = allowConcurrentExecutions;
-        }
-
-        public bool IsRunning => Volatile.Read(ref _running) > 0;
-
-        public bool CanExecute(T parameter) =>
-            (_allowConcurrentExecutions || !IsRunning) && (_canExecute == null || _canExecute(parameter));
-
-        public bool CanExecute(object parameter) => CanExecute(ConvertParameter<T>(parameter));
-
-        public bool CanExecute() => CanExecute(default(T));
-
-        public void Execute(T parameter) => Observe(ExecuteAsync(parameter));
-
-        public void Execute(object parameter) => Execute(ConvertParameter<T>(parameter));
-
-        public void Execute() => Execute(default(T));
-
-        public async Task ExecuteAsync(T parameter)
-        {
-            if (!CanExecute(parameter))
-            {
-                return;
-            }
-
-            Interlocked.Increment(ref _running);
-            RaiseCanExecuteChanged();
-            try
-            {
-                await _execute(parameter);
             }
             finally
             {

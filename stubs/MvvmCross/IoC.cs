@@ -90,19 +90,13 @@ namespace MvvmCross.IoC
     public interface IMvxIoCProvider
     {
         bool CanResolve<T>();
-        bool CanResolve(Type type);
         T Resolve<T>();
         object Resolve(Type type);
         bool TryResolve<T>(out T resolved);
-        bool TryResolve(Type type, out object resolved);
         T IoCConstruct<T>();
         object IoCConstruct(Type type);
-        void RegisterType<TFrom, TTo>() where TTo : TFrom;
-        void RegisterType<TInterface>(Func<TInterface> constructor);
-        void RegisterType(Type tFrom, Type tTo);
         void RegisterSingleton<TInterface>(TInterface theObject);
         void RegisterSingleton<TInterface>(Func<TInterface> theConstructor);
-        void RegisterSingleton(Type tInterface, object theObject);
         void RegisterSingleton(Type tInterface, Func<object> theConstructor);
         void LazyConstructAndRegisterSingleton<TInterface, TType>() where TType : TInterface;
         TInterface ConstructAndRegisterSingleton<TInterface, TType>() where TType : TInterface;
@@ -285,13 +279,6 @@ namespace MvvmCross.IoC
                 + string.Join(", ", missing));
         }
 
-        public void RegisterType<TFrom, TTo>() where TTo : TFrom => RegisterType(typeof(TFrom), typeof(TTo));
-
-        public void RegisterType<TInterface>(Func<TInterface> constructor) =>
-            SetResolver(typeof(TInterface), () => constructor());
-
-        public void RegisterType(Type tFrom, Type tTo) => SetResolver(tFrom, () => IoCConstruct(tTo));
-
         public void RegisterSingleton<TInterface>(TInterface theObject) =>
             RegisterSingleton(typeof(TInterface), (object)theObject);
 
@@ -374,18 +361,5 @@ namespace MvvmCross.IoC
     /// <summary>Fills an object's empty, settable interface properties from the container.</summary>
     public class MvxPropertyInjector
     {
-        public virtual void Inject(object target, IMvxIoCProvider provider = null)
-        {
-            provider ??= Mvx.IoCProvider;
-            foreach (var property in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (property.PropertyType.IsInterface && property.CanWrite && property.CanRead
-                    && property.GetIndexParameters().Length == 0 && property.GetValue(target) == null
-                    && provider.TryResolve(property.PropertyType, out var value))
-                {
-                    property.SetValue(target, value);
-                }
-            }
-        }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for MvvmCross's localization: the text provider contract and the language binder that
-// looks texts up through the registered IMvxTextProvider.
+// Stand-in for MvvmCross's localization: the text provider contract (the app implements it) and the
+// language binder the app makes, which nothing asks for a text.
 namespace MvvmCross.Localization
 {
     public interface IMvxTextProvider
@@ -12,28 +12,12 @@ namespace MvvmCross.Localization
 
     public interface IMvxLanguageBinder
     {
-        string GetText(string entryKey);
-        string GetText(string entryKey, params object[] args);
     }
 
-    /// <summary>Gets texts for one namespace and type name from the registered IMvxTextProvider.</summary>
     public class MvxLanguageBinder : IMvxLanguageBinder
     {
-        private readonly string _namespaceName;
-        private readonly string _typeName;
-        private IMvxTextProvider _textProvider;
-
         public MvxLanguageBinder(string namespaceName = null, string typeName = null)
         {
-            _namespaceName = namespaceName;
-            _typeName = typeName;
         }
-
-        protected IMvxTextProvider TextProvider => _textProvider ??= Mvx.IoCProvider.Resolve<IMvxTextProvider>();
-
-        public virtual string GetText(string entryKey) => TextProvider.GetText(_namespaceName, _typeName, entryKey);
-
-        public virtual string GetText(string entryKey, params object[] args) =>
-            TextProvider.GetText(_namespaceName, _typeName, entryKey, args);
     }
 }

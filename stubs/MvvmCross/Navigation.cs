@@ -93,17 +93,6 @@ namespace MvvmCross.Presenters
             }
         }
 
-        public IMvxViewModel Top
-        {
-            get
-            {
-                lock (_shown)
-                {
-                    return _shown.LastOrDefault();
-                }
-            }
-        }
-
         public virtual async Task<bool> Show(MvxViewModelRequest request)
         {
             var viewModel = (request as MvxViewModelInstanceRequest)?.ViewModelInstance;
@@ -236,8 +225,6 @@ namespace MvvmCross.Navigation
 {
     public interface IMvxNavigationService
     {
-        Task<bool> Navigate(Type viewModelType, IMvxBundle presentationBundle = null);
-
         Task<bool> Navigate<TViewModel>(IMvxBundle presentationBundle = null)
             where TViewModel : IMvxViewModel;
 

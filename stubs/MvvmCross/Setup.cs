@@ -29,10 +29,6 @@ namespace MvvmCross.ViewModels
 
         protected IEnumerable<Type> CreatableTypes(Assembly assembly) => assembly.CreatableTypes();
 
-        protected void RegisterAppStart<TViewModel>()
-            where TViewModel : IMvxViewModel =>
-            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMvxAppStart, MvxAppStart<TViewModel>>();
-
         protected void RegisterCustomAppStart<TMvxAppStart>()
             where TMvxAppStart : class, IMvxAppStart =>
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMvxAppStart, TMvxAppStart>();
@@ -40,10 +36,7 @@ namespace MvvmCross.ViewModels
 
     public interface IMvxAppStart
     {
-        bool IsStarted { get; }
         void Start(object hint = null);
-        Task StartAsync(object hint = null);
-        void ResetStart();
     }
 
     /// <summary>Navigates to the first view model once; Start waits until it is shown.</summary>
@@ -79,8 +72,6 @@ namespace MvvmCross.ViewModels
                 throw;
             }
         }
-
-        public virtual void ResetStart() => IsStarted = false;
 
         protected abstract Task NavigateToFirstViewModel(object hint = null);
     }
@@ -124,9 +115,6 @@ namespace MvvmCross.Core
         public IMvxIoCProvider IocProvider { get; private set; }
         public IMvxApplication App { get; private set; }
         public bool IsInitialized { get; private set; }
-
-        /// <summary>The app start registered by the app (RegisterAppStart/RegisterCustomAppStart), or null.</summary>
-        public IMvxAppStart AppStart => IocProvider != null && IocProvider.TryResolve(out IMvxAppStart appStart) ? appStart : null;
 
         public virtual void Initialize()
         {

@@ -101,13 +101,8 @@ namespace MvvmCross.WeakSubscription
 
 namespace MvvmCross.Logging
 {
+    // The app's files name this namespace in using directives.
     public enum MvxLogLevel
     {
-        Trace,
-        Debug,
-        Info,
-        Warn,
-        Error,
-        Fatal
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for MvvmCross's view-model types: property change notification, the view-model lifecycle
-// (Prepare, Initialize, view events, saved state), results and bundles.
+// (Prepare, Initialize, view events, restored state), results and bundles.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -57,16 +57,6 @@ namespace MvvmCross.ViewModels
         IDictionary<string, string> Data { get; }
     }
 
-    public class MvxBundle : IMvxBundle
-    {
-        public MvxBundle(IDictionary<string, string> data = null)
-        {
-            Data = data ?? new Dictionary<string, string>();
-        }
-
-        public IDictionary<string, string> Data { get; }
-    }
-
     public interface IMvxViewModel : INotifyPropertyChanged
     {
         void Prepare();
@@ -77,7 +67,6 @@ namespace MvvmCross.ViewModels
         void ViewDisappearing();
         void ViewDisappeared();
         void ViewDestroy(bool viewFinishing = true);
-        void SaveState(IMvxBundle state);
         void ReloadState(IMvxBundle state);
     }
 
@@ -136,8 +125,6 @@ namespace MvvmCross.ViewModels
         {
         }
 
-        public void SaveState(IMvxBundle state) => SaveStateToBundle(state);
-
         public void ReloadState(IMvxBundle state) => ReloadFromBundle(state);
 
         protected virtual void SaveStateToBundle(IMvxBundle bundle)
@@ -147,32 +134,6 @@ namespace MvvmCross.ViewModels
         protected virtual void ReloadFromBundle(IMvxBundle state)
         {
         }
-    }
-
-    public abstract class MvxViewModel<TParameter> : MvxViewModel, IMvxViewModel<TParameter>
-    {
-        public abstract void Prepare(TParameter parameter);
-    }
-
-    public abstract class MvxViewModelResult<TResult> : MvxViewModel, IMvxViewModelResult<TResult>
-    {
-        public TaskCompletionSource<object> CloseCompletionSource { get; set; }
-
-        /// <summary>A view finishing with no result cancels the wait, so the caller gets default.</summary>
-        public override void ViewDestroy(bool viewFinishing = true)
-        {
-            if (viewFinishing)
-            {
-                CloseCompletionSource?.TrySetCanceled();
-            }
-
-            base.ViewDestroy(viewFinishing);
-        }
-    }
-
-    public abstract class MvxViewModel<TParameter, TResult> : MvxViewModelResult<TResult>, IMvxViewModel<TParameter, TResult>
-    {
-        public abstract void Prepare(TParameter parameter);
     }
 
     /// <summary>What to show: a view-model type, and presentation values for the presenter.</summary>

@@ -3,16 +3,13 @@ namespace Plugin.InAppBilling
 {
     public enum ItemType
     {
-        InAppPurchase,
         Subscription
     }
 
     public enum PurchaseState
     {
         Unknown,
-        Purchased,
-        Pending,
-        Canceled
+        Purchased
     }
 
     public class InAppBillingProduct

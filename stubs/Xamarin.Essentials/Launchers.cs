@@ -1,4 +1,5 @@
-// Stand-in for Xamarin.Essentials' Browser and Email: they print what they would open and keep it.
+// Stand-in for Xamarin.Essentials' Browser and Email: they print what they would open (the browser
+// also keeps each address).
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -7,8 +8,7 @@ namespace Xamarin.Essentials
 {
     public enum BrowserLaunchMode
     {
-        SystemPreferred,
-        External
+        SystemPreferred
     }
 
     public static class Browser
@@ -39,13 +39,8 @@ namespace Xamarin.Essentials
 
     public static class Email
     {
-        private static readonly List<EmailMessage> _composed = new List<EmailMessage>();
-
-        public static IReadOnlyList<EmailMessage> Composed => _composed;
-
         public static Task ComposeAsync(EmailMessage message)
         {
-            _composed.Add(message);
             Console.Out.WriteLine($"Email: compose to {string.Join(", ", message.To ?? new List<string>())}, subject \"{message.Subject}\"");
             return Task.CompletedTask;
         }

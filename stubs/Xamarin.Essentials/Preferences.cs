@@ -40,34 +40,6 @@ namespace Xamarin.Essentials
             }
         }
 
-        public static bool ContainsKey(string key)
-        {
-            lock (_lock)
-            {
-                return Load().ContainsKey(key);
-            }
-        }
-
-        public static void Remove(string key)
-        {
-            lock (_lock)
-            {
-                var values = Load();
-                if (values.Remove(key))
-                {
-                    Save(values);
-                }
-            }
-        }
-
-        public static void Clear()
-        {
-            lock (_lock)
-            {
-                Save(new Dictionary<string, string>());
-            }
-        }
-
         private static string FilePath => Path.Combine(DataFolder.Path, FileName);
 
         private static Dictionary<string, string> Load()

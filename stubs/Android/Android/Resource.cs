@@ -6,7 +6,6 @@ namespace Android
         public sealed class Id
         {
             public const int Content = 16908290;
-            public const int Home = 16908332;
         }
     }
 }

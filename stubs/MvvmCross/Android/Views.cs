@@ -1,7 +1,7 @@
 // Stand-in for MvvmCross's Android views: MvxActivity, MvxFragment and MvxDialogFragment (plain and
-// with a typed ViewModel). Each passes its lifecycle to its view model (created, appearing, appeared,
-// disappearing, disappeared, destroyed), binds its layouts to it and tells the presenter when it is
-// gone for good.
+// generic on the view model type). Each passes its lifecycle to its view model (created, appearing,
+// appeared, disappearing, disappeared, destroyed), binds its layouts to it and tells the presenter
+// when it is gone for good.
 using System;
 using Android.OS;
 using Android.Runtime;
@@ -24,11 +24,6 @@ namespace MvvmCross.Platforms.Android.Views
         private IMvxViewModel _viewModel;
 
         protected MvxActivity()
-        {
-            BindingContext = new MvxAndroidBindingContext(() => this);
-        }
-
-        protected MvxActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
             BindingContext = new MvxAndroidBindingContext(() => this);
         }
@@ -104,10 +99,6 @@ namespace MvvmCross.Platforms.Android.Views
         {
         }
 
-        protected MvxActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public new TViewModel ViewModel
         {
             get => (TViewModel)base.ViewModel;
@@ -126,11 +117,6 @@ namespace MvvmCross.Platforms.Android.Views.Fragments
         private IMvxViewModel _viewModel;
 
         protected MvxFragment()
-        {
-            BindingContext = new MvxAndroidBindingContext(RequireContext);
-        }
-
-        protected MvxFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
             BindingContext = new MvxAndroidBindingContext(RequireContext);
         }
@@ -199,10 +185,6 @@ namespace MvvmCross.Platforms.Android.Views.Fragments
         where TViewModel : class, IMvxViewModel
     {
         protected MvxFragment()
-        {
-        }
-
-        protected MvxFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
@@ -297,12 +279,6 @@ namespace MvvmCross.Platforms.Android.Views.Fragments
 
         protected MvxDialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
-        }
-
-        public new TViewModel ViewModel
-        {
-            get => (TViewModel)base.ViewModel;
-            set => base.ViewModel = value;
         }
     }
 }

@@ -4,7 +4,6 @@
 // to the Application's lifecycle callbacks, as on Android.
 using System;
 using Android.Content;
-using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
 using Android.Util;
@@ -22,10 +21,6 @@ namespace Android.App
         private bool _finishPending;
 
         public Activity() : base((Context)null)
-        {
-        }
-
-        protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
@@ -47,23 +42,16 @@ namespace Android.App
         public Intent Intent { get; set; }
         public Window Window => _window ??= new Window(this);
         public IWindowManager WindowManager => global::Android.Views.WindowManager.Shared;
-        public LayoutInflater LayoutInflater => LayoutInflater.From(this);
-        public virtual MenuInflater MenuInflater => new MenuInflater(this);
         public View CurrentFocus => Window.CurrentFocus;
         public string Title { get; set; }
         public bool IsFinishing { get; private set; }
-        public bool IsDestroyed => LifecycleState == State.Destroyed;
 
         // No configuration change (rotation, language...) ever restarts an activity here.
         public bool IsChangingConfigurations => false;
 
-        public void SetTitle(int titleId) => Title = GetString(titleId);
-
         public virtual void SetContentView(int layoutResID) => Window.SetContentView(layoutResID);
 
         public virtual void SetContentView(View view) => Window.SetContentView(view);
-
-        public View FindViewById(int id) => Window.FindViewById(id);
 
         public T FindViewById<T>(int id) where T : View => (T)Window.FindViewById(id);
 
@@ -86,8 +74,6 @@ namespace Android.App
             }
         }
 
-        public virtual void OnBackPressed() => Finish();
-
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
 
         public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
@@ -103,14 +89,6 @@ namespace Android.App
             {
                 OnPrepareOptionsMenu(_optionsMenu);
             }
-        }
-
-        public void OverridePendingTransition(int enterAnim, int exitAnim)
-        {
-        }
-
-        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
-        {
         }
 
         protected virtual void OnCreate(Bundle savedInstanceState)
@@ -152,15 +130,6 @@ namespace Android.App
         {
             _superCalled = true;
             Application.Dispatch(c => c.OnActivityDestroyed(this));
-        }
-
-        protected virtual void OnSaveInstanceState(Bundle outState)
-        {
-            Application.Dispatch(c => c.OnActivitySaveInstanceState(this, outState));
-        }
-
-        protected virtual void OnNewIntent(Intent intent)
-        {
         }
 
         public void PerformCreate(Bundle savedInstanceState)
@@ -220,8 +189,6 @@ namespace Android.App
             }
         }
 
-        public void PerformSaveInstanceState(Bundle outState) => OnSaveInstanceState(outState);
-
         public void PerformDestroy()
         {
             if (LifecycleState == State.Destroyed)
@@ -231,12 +198,6 @@ namespace Android.App
             Perform(OnDestroy, "onDestroy", State.Destroyed);
             Window.Detach();
             ActivityStack.Remove(this);
-        }
-
-        public void PerformNewIntent(Intent intent)
-        {
-            Intent = intent;
-            OnNewIntent(intent);
         }
 
         private void Perform(Action step, string name, State next)

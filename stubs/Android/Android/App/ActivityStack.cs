@@ -55,13 +55,8 @@ namespace Android.App
         internal static void Start(Context from, Intent intent)
         {
             Type type = intent.ActivityType
-                ?? throw new Java.Lang.RuntimeException($"No Activity found to handle Intent {{ act={intent.Action} }}");
+                ?? throw new Java.Lang.RuntimeException("No Activity found to handle Intent");
             Activity previous = Top;
-            if ((intent.Flags & ActivityFlags.SingleTop) != 0 && previous?.GetType() == type)
-            {
-                previous.PerformNewIntent(intent);
-                return;
-            }
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             var activity = (Activity)(type.GetConstructor(flags, null, Type.EmptyTypes, null)?.Invoke(null)
                 ?? type.GetConstructor(flags, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null)
@@ -71,19 +66,7 @@ namespace Android.App
             activity.PerformCreate(null);
             activity.PerformStart();
             activity.PerformResume();
-            if ((intent.Flags & ActivityFlags.ClearTask) != 0)
-            {
-                Activity[] others;
-                lock (_activities)
-                {
-                    others = _activities.Where(a => a != activity).ToArray();
-                }
-                foreach (Activity other in others.Reverse())
-                {
-                    other.Finish();
-                }
-            }
-            else if (previous != null && !previous.IsFinishing)
+            if (previous != null && !previous.IsFinishing)
             {
                 previous.PerformStop();
             }

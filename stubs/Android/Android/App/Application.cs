@@ -3,7 +3,6 @@
 // the registered callbacks, in registration order.
 using System;
 using System.Collections.Generic;
-using System.Threading;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -31,9 +30,6 @@ namespace Android.App
         // The app's Application, or a plain one when the app has not created its own yet.
         public static Context Context => Current;
 
-        // Posts to the main thread, which runs the work at once (after the work it is running).
-        public static SynchronizationContext SynchronizationContext { get; } = new MainThreadSynchronizationContext();
-
         internal static Application Current => _current ?? new Application();
 
         public override Context ApplicationContext => this;
@@ -42,23 +38,11 @@ namespace Android.App
         {
         }
 
-        public virtual void OnTerminate()
-        {
-        }
-
         public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback)
         {
             lock (_callbacks)
             {
                 _callbacks.Add(callback);
-            }
-        }
-
-        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback)
-        {
-            lock (_callbacks)
-            {
-                _callbacks.Remove(callback);
             }
         }
 
@@ -85,13 +69,6 @@ namespace Android.App
             void OnActivityStopped(Activity activity);
             void OnActivitySaveInstanceState(Activity activity, Bundle outState);
             void OnActivityDestroyed(Activity activity);
-        }
-
-        private sealed class MainThreadSynchronizationContext : SynchronizationContext
-        {
-            public override void Post(SendOrPostCallback d, object state) => new Handler(Looper.MainLooper).Post(() => d(state));
-
-            public override void Send(SendOrPostCallback d, object state) => d(state);
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's android.app.Dialog: a window of its own over the activity, shown and
-// dismissed as the app asks (or cancelled by the back key).
+// dismissed as the app asks.
 using System;
 using Android.Content;
 using Android.OS;
@@ -13,25 +13,16 @@ namespace Android.App
     {
         private bool _created;
 
-        public Dialog(Context context) : this(context, 0)
-        {
-        }
-
-        public Dialog(Context context, int themeResId)
+        public Dialog(Context context)
         {
             Context = context;
             Window = new Window(context);
-        }
-
-        protected Dialog(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
         }
 
         public Context Context { get; }
         public Window Window { get; }
         public bool IsShowing { get; private set; }
         public bool Cancelable { get; private set; } = true;
-        public bool CanceledOnTouchOutside { get; private set; } = true;
         public string Title { get; private set; }
 
         public event EventHandler ShowEvent;
@@ -40,15 +31,7 @@ namespace Android.App
 
         public void SetContentView(View view) => Window.SetContentView(view);
 
-        public void SetContentView(int layoutResID) => Window.SetContentView(layoutResID);
-
-        public View FindViewById(int id) => Window.FindViewById(id);
-
-        public T FindViewById<T>(int id) where T : View => (T)Window.FindViewById(id);
-
         public void SetCancelable(bool flag) => Cancelable = flag;
-
-        public void SetCanceledOnTouchOutside(bool cancel) => CanceledOnTouchOutside = cancel;
 
         public void SetTitle(string title) => Title = title;
 
@@ -82,21 +65,6 @@ namespace Android.App
             Window.Detach();
             OnStop();
             DismissEvent?.Invoke(this, EventArgs.Empty);
-        }
-
-        public virtual void Cancel()
-        {
-            CancelEvent?.Invoke(this, EventArgs.Empty);
-            Dismiss();
-        }
-
-        // The back key cancels a cancelable dialog.
-        public virtual void OnBackPressed()
-        {
-            if (Cancelable)
-            {
-                Cancel();
-            }
         }
 
         protected virtual void OnCreate(Bundle savedInstanceState)

@@ -46,18 +46,6 @@ namespace Android.Content
             }
         }
 
-        public virtual Java.IO.File CacheDir
-        {
-            get
-            {
-                string path = Path.Combine(Path.GetTempPath(), PackageName, "cache");
-                Directory.CreateDirectory(path);
-                return new Java.IO.File(path);
-            }
-        }
-
-        public string GetString(int resId) => Resources.GetString(resId);
-
         public virtual Java.Lang.Object GetSystemService(string name)
         {
             lock (_services)
@@ -78,13 +66,7 @@ namespace Android.Content
 
         public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs) => new TypedArray(set, attrs);
 
-        public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes) => new TypedArray(set, attrs);
-
-        public TypedArray ObtainStyledAttributes(int[] attrs) => new TypedArray(null, attrs);
-
         public virtual void StartActivity(Intent intent) => ActivityStack.Start(this, intent);
-
-        public void StartActivity(Type type) => StartActivity(new Intent(this, type));
     }
 
     [Register("android/content/ContextWrapper", DoNotGenerateAcw = true)]
@@ -100,14 +82,10 @@ namespace Android.Content
         }
 
         public Context BaseContext { get; private set; }
-
-        protected void AttachBaseContext(Context @base) => BaseContext = @base;
     }
 
     [Register("android/content/DialogInterface", "", "")]
     public interface IDialogInterface : IJavaObject
     {
-        void Cancel();
-        void Dismiss();
     }
 }

@@ -3,33 +3,20 @@
 // after it (as Android's main looper runs callbacks one after another).
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using Android.Runtime;
 
 namespace Android.OS
 {
     public enum BuildVersionCodes
     {
-        Lollipop = 21,
-        M = 23,
-        N = 24,
-        O = 26,
-        P = 28,
-        Q = 29,
-        R = 30,
-        S = 31,
         Tiramisu = 33
     }
 
     public static class Build
     {
-        public static string Manufacturer => "Stand-in";
-        public static string Model => "Console phone";
-
         public static class VERSION
         {
             public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
-            public static string Release => "13";
         }
     }
 
@@ -53,8 +40,6 @@ namespace Android.OS
         }
 
         public static Looper MainLooper { get; } = new Looper();
-
-        public static Looper MyLooper() => MainLooper;
 
         internal static void Post(Action action)
         {
@@ -93,12 +78,6 @@ namespace Android.OS
         public bool Post(Action action)
         {
             Looper.Post(action);
-            return true;
-        }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => Looper.Post(action));
             return true;
         }
     }

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's android.text types: spannable text (spans are kept, not rendered),
+// Stand-in for Mono.Android's android.text types: spannable text (spans are checked, not rendered),
 // text watchers and input filters, HTML to text, and text layout measured as Paint measures it.
 using System;
 using System.Collections.Generic;
@@ -18,7 +18,6 @@ namespace Android.Text
     [Register("android/text/Spannable", "", "")]
     public interface ISpannable : ISpanned
     {
-        void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags);
     }
 
     [Register("android/text/Editable", "", "")]
@@ -29,37 +28,25 @@ namespace Android.Text
     [Flags]
     public enum SpanTypes
     {
-        ExclusiveExclusive = 33,
-        ExclusiveInclusive = 34,
-        InclusiveExclusive = 17,
-        InclusiveInclusive = 18
     }
 
     [Register("android/text/SpannableString", DoNotGenerateAcw = true)]
     public class SpannableString : Java.Lang.Object, ISpannable
     {
-        private readonly List<(Java.Lang.Object What, int Start, int End)> _spans = new List<(Java.Lang.Object, int, int)>();
-
         public SpannableString(string source)
         {
             Text = source ?? string.Empty;
         }
 
-        public SpannableString(ICharSequence source) : this(source?.ToString())
-        {
-        }
-
         protected string Text { get; set; }
 
-        public IReadOnlyList<(Java.Lang.Object What, int Start, int End)> Spans => _spans;
-
+        // A span is checked against the text; nothing renders it.
         public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
         {
             if (start < 0 || end > Text.Length || start > end)
             {
                 throw new IndexOutOfBoundsException($"setSpan ({start} ... {end}) ends beyond length {Text.Length}");
             }
-            _spans.Add((what, start, end));
         }
 
         public char CharAt(int index) => Text[index];
@@ -81,14 +68,6 @@ namespace Android.Text
         public SpannableStringBuilder(string text) : base(text)
         {
         }
-
-        public SpannableStringBuilder Append(string text)
-        {
-            Text += text;
-            return this;
-        }
-
-        public void Clear() => Text = string.Empty;
     }
 
     [Register("android/text/TextWatcher", "", "")]
@@ -155,8 +134,7 @@ namespace Android.Text
 
     public enum FromHtmlOptions
     {
-        ModeLegacy = 0,
-        ModeCompact = 63
+        ModeLegacy = 0
     }
 
     public static class Html
@@ -204,8 +182,6 @@ namespace Android.Text
             {
             }
 
-            public static Alignment AlignNormal { get; } = new Alignment();
-            public static Alignment AlignOpposite { get; } = new Alignment();
             public static Alignment AlignCenter { get; } = new Alignment();
         }
     }

@@ -10,12 +10,7 @@ namespace Android.Util
         private static readonly bool _enabled = !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("ANDROID_LOG"))
             && Environment.GetEnvironmentVariable("ANDROID_LOG") != "0";
 
-        public static int Verbose(string tag, string msg) => Print("V", tag, msg);
         public static int Debug(string tag, string msg) => Print("D", tag, msg);
-        public static int Info(string tag, string msg) => Print("I", tag, msg);
-        public static int Warn(string tag, string msg) => Print("W", tag, msg);
-        public static int Error(string tag, string msg) => Print("E", tag, msg);
-        public static int Wtf(string tag, string msg) => Print("A", tag, msg);
 
         private static int Print(string level, string tag, string msg)
         {
@@ -35,16 +30,10 @@ namespace Android.Util
     public interface IAttributeSet : IJavaObject
     {
         int AttributeCount { get; }
-        string IdAttribute { get; }
         string ClassAttribute { get; }
         string PositionDescription { get; }
         string GetAttributeName(int index);
-        string GetAttributeNamespace(int index);
         string GetAttributeValue(int index);
-        string GetAttributeValue(string namespaceURI, string name);
-        bool GetAttributeBooleanValue(string namespaceURI, string attribute, bool defaultValue);
-        int GetAttributeIntValue(string namespaceURI, string attribute, int defaultValue);
-        int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue);
     }
 
     [Register("android/util/DisplayMetrics", DoNotGenerateAcw = true)]

@@ -28,7 +28,6 @@ namespace Android.Util
         public XElement Element { get; }
 
         public int AttributeCount => _attributes.Count;
-        public string IdAttribute => GetAttributeValue(AndroidNamespace, "id");
         public string ClassAttribute => GetAttributeValue(null, "class");
         public string PositionDescription => $"Binary XML file line #{((IXmlLineInfo)Element).LineNumber}";
 
@@ -37,8 +36,6 @@ namespace Android.Util
             var a = _attributes[index];
             return a.Prefix.Length == 0 ? a.Local : a.Prefix + ":" + a.Local;
         }
-
-        public string GetAttributeNamespace(int index) => _attributes[index].Uri;
 
         public string GetAttributeValue(int index) => _attributes[index].Value;
 
@@ -70,23 +67,6 @@ namespace Android.Util
                 }
             }
             return GetAttributeValue(null, name);
-        }
-
-        public bool GetAttributeBooleanValue(string namespaceURI, string attribute, bool defaultValue)
-        {
-            string value = ResourceTable.Resolve(GetAttributeValue(namespaceURI, attribute));
-            return bool.TryParse(value, out bool result) ? result : defaultValue;
-        }
-
-        public int GetAttributeIntValue(string namespaceURI, string attribute, int defaultValue)
-        {
-            return ResourceTable.ParseInt(attribute, GetAttributeValue(namespaceURI, attribute), defaultValue);
-        }
-
-        public int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue)
-        {
-            int id = ResourceTable.ReferenceId(GetAttributeValue(namespaceURI, attribute));
-            return id != 0 ? id : defaultValue;
         }
     }
 

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's android.view menus: a menu of items (inflated from the app's
-// Resources/menu XML), whose selection goes to the menu's owner (activity, toolbar, navigation view).
+// Resources/menu XML), whose selection goes to the menu's owner (activity, navigation view).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,58 +15,32 @@ namespace Android.Views
 {
     public enum MenuPerformFlags
     {
-        None = 0,
-        PerformNoClose = 1
+        None = 0
     }
 
     [Register("android/view/Menu", "", "")]
     public interface IMenu : IJavaObject
     {
-        bool HasVisibleItems { get; }
-        IMenuItem Add(string title);
-        IMenuItem Add(int groupId, int itemId, int order, string title);
         IMenuItem FindItem(int id);
-        IMenuItem GetItem(int index);
-        int Size();
-        void RemoveItem(int id);
-        void RemoveGroup(int groupId);
-        void Clear();
-        void SetGroupVisible(int group, bool visible);
-        void SetGroupEnabled(int group, bool enabled);
-        void SetGroupCheckable(int group, bool checkable, bool exclusive);
         bool PerformIdentifierAction(int id, MenuPerformFlags flags);
     }
 
     [Register("android/view/SubMenu", "", "")]
     public interface ISubMenu : IMenu
     {
-        IMenuItem Item { get; }
     }
 
     [Register("android/view/MenuItem", "", "")]
     public interface IMenuItem : IJavaObject
     {
         int ItemId { get; }
-        int GroupId { get; }
-        int Order { get; }
         ICharSequence TitleFormatted { get; }
         Drawable Icon { get; }
         View ActionView { get; }
-        bool IsVisible { get; }
-        bool IsEnabled { get; }
         bool IsCheckable { get; }
-        bool IsChecked { get; }
-        bool HasSubMenu { get; }
-        ISubMenu SubMenu { get; }
         IMenuItem SetTitle(ICharSequence title);
-        IMenuItem SetTitle(int title);
         IMenuItem SetIcon(Drawable icon);
         IMenuItem SetIcon(int iconRes);
-        IMenuItem SetActionView(View view);
-        IMenuItem SetActionView(int resId);
-        IMenuItem SetVisible(bool visible);
-        IMenuItem SetEnabled(bool enabled);
-        IMenuItem SetCheckable(bool checkable);
         IMenuItem SetChecked(bool @checked);
     }
 
@@ -157,9 +131,6 @@ namespace Android.Views
 
         public Context Context { get; }
         public Func<IMenuItem, bool> OnItemSelected { get; set; }
-        public bool HasVisibleItems => _items.Any(i => i.IsVisible);
-
-        public IMenuItem Add(string title) => Add(0, 0, 0, title);
 
         public IMenuItem Add(int groupId, int itemId, int order, string title)
         {
@@ -188,14 +159,6 @@ namespace Android.Views
             }
             return null;
         }
-
-        public IMenuItem GetItem(int index) => _items[index];
-
-        public int Size() => _items.Count;
-
-        public void RemoveItem(int id) => _items.RemoveAll(i => i.ItemId == id);
-
-        public void RemoveGroup(int groupId) => _items.RemoveAll(i => i.GroupId == groupId);
 
         public void Clear() => _items.Clear();
 
@@ -268,8 +231,6 @@ namespace Android.Views
             TitleFormatted = title;
             return this;
         }
-
-        public IMenuItem SetTitle(int title) => SetTitle(new Java.Lang.String(_menu.Context.Resources.GetString(title)));
 
         public IMenuItem SetIcon(Drawable icon)
         {

@@ -21,7 +21,6 @@ namespace Android.Views
     [Register("android/view/ViewParent", "", "")]
     public interface IViewParent : IJavaObject
     {
-        IViewParent Parent { get; }
     }
 
     [Register("android/view/View", DoNotGenerateAcw = true)]
@@ -29,19 +28,7 @@ namespace Android.Views
     {
         public const int NoId = -1;
 
-        private IOnClickListener _clickListener;
-        private IOnLongClickListener _longClickListener;
-        private IOnTouchListener _touchListener;
-
         public View(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public View(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
         {
         }
 
@@ -62,10 +49,7 @@ namespace Android.Views
         public float Alpha { get; set; } = 1f;
         public virtual bool Enabled { get; set; } = true;
         public bool Clickable { get; set; }
-        public bool LongClickable { get; set; }
         public bool Focusable { get; set; }
-        public bool Selected { get; set; }
-        public bool Activated { get; set; }
         public string ContentDescription { get; set; }
         public float TranslationX { get; set; }
         public float TranslationY { get; set; }
@@ -75,10 +59,10 @@ namespace Android.Views
         public bool IsFocused { get; private set; }
         public bool IsAttachedToWindow { get; private set; }
 
-        public int Left { get; private set; }
-        public int Top { get; private set; }
-        public int Right { get; private set; }
-        public int Bottom { get; private set; }
+        public int Left { get; }
+        public int Top { get; }
+        public int Right { get; }
+        public int Bottom { get; }
         public int Width => Right - Left;
         public int Height => Bottom - Top;
         public int PaddingLeft { get; private set; }
@@ -104,16 +88,7 @@ namespace Android.Views
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
-        public event EventHandler<TouchEventArgs> Touch;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
-
-        public void Layout(int left, int top, int right, int bottom)
-        {
-            Left = left;
-            Top = top;
-            Right = right;
-            Bottom = bottom;
-        }
 
         public void SetPadding(int left, int top, int right, int bottom)
         {
@@ -125,8 +100,6 @@ namespace Android.Views
 
         public void SetBackgroundResource(int resid) => Background = resid == 0 ? null : Resources.Shared.GetDrawable(resid);
 
-        public void SetBackgroundColor(Color color) => Background = new ColorDrawable(color);
-
         public View FindViewById(int id) => id == NoId ? null : FindViewTraversal(id);
 
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
@@ -137,64 +110,23 @@ namespace Android.Views
 
         internal virtual View FindViewWithTagTraversal(Java.Lang.Object tag) => tag.Equals(Tag) ? this : null;
 
-        public void SetOnClickListener(IOnClickListener listener)
+        // No touch reaches a view here, so the listener is never called.
+        public void SetOnTouchListener(IOnTouchListener listener)
         {
-            _clickListener = listener;
-            Clickable |= listener != null;
         }
 
-        public void SetOnLongClickListener(IOnLongClickListener listener)
-        {
-            _longClickListener = listener;
-            LongClickable |= listener != null;
-        }
-
-        public void SetOnTouchListener(IOnTouchListener listener) => _touchListener = listener;
-
-        // Runs the click listener and Click handlers; true when there was one.
+        // Runs the Click handlers; true when there was one.
         public virtual bool PerformClick()
         {
-            bool handled = _clickListener != null || Click != null;
-            _clickListener?.OnClick(this);
+            bool handled = Click != null;
             Click?.Invoke(this, EventArgs.Empty);
             return handled;
-        }
-
-        public virtual bool PerformLongClick()
-        {
-            bool handled = _longClickListener?.OnLongClick(this) ?? false;
-            if (LongClick != null)
-            {
-                var args = new LongClickEventArgs(true);
-                LongClick(this, args);
-                handled |= args.Handled;
-            }
-            return handled;
-        }
-
-        // The touch listener and Touch handlers see the event first; unhandled, it goes to OnTouchEvent.
-        public virtual bool DispatchTouchEvent(MotionEvent e)
-        {
-            if (Enabled && _touchListener != null && _touchListener.OnTouch(this, e))
-            {
-                return true;
-            }
-            if (Enabled && Touch != null)
-            {
-                var args = new TouchEventArgs(true, e);
-                Touch(this, args);
-                if (args.Handled)
-                {
-                    return true;
-                }
-            }
-            return OnTouchEvent(e);
         }
 
         // A clickable view takes the touch, and a release clicks it.
         public virtual bool OnTouchEvent(MotionEvent e)
         {
-            if (!(Clickable || Click != null || _clickListener != null))
+            if (!(Clickable || Click != null))
             {
                 return false;
             }
@@ -206,8 +138,6 @@ namespace Android.Views
         }
 
         public virtual bool CanScrollHorizontally(int direction) => false;
-
-        public virtual bool CanScrollVertically(int direction) => false;
 
         public bool RequestFocus()
         {
@@ -265,24 +195,6 @@ namespace Android.Views
             r.Set(left, top, left + Width, top + Height);
             return Visibility == ViewStates.Visible && Width > 0 && Height > 0;
         }
-
-        public virtual void Draw(Canvas canvas) => OnDraw(canvas);
-
-        protected virtual void OnDraw(Canvas canvas)
-        {
-        }
-
-        public void Invalidate()
-        {
-        }
-
-        public void RequestLayout()
-        {
-        }
-
-        public bool Post(Action action) => new Handler().Post(action);
-
-        public bool PostDelayed(Action action, long delayMillis) => new Handler().PostDelayed(action, delayMillis);
 
         protected virtual void OnFinishInflate()
         {
@@ -359,18 +271,6 @@ namespace Android.Views
             return value.HasValue ? (int)Math.Round(value.Value) : defaultValue;
         }
 
-        [Register("android/view/View$OnClickListener", "", "")]
-        public interface IOnClickListener : IJavaObject
-        {
-            void OnClick(View v);
-        }
-
-        [Register("android/view/View$OnLongClickListener", "", "")]
-        public interface IOnLongClickListener : IJavaObject
-        {
-            bool OnLongClick(View v);
-        }
-
         [Register("android/view/View$OnTouchListener", "", "")]
         public interface IOnTouchListener : IJavaObject
         {
@@ -379,24 +279,6 @@ namespace Android.Views
 
         public class LongClickEventArgs : EventArgs
         {
-            public LongClickEventArgs(bool handled)
-            {
-                Handled = handled;
-            }
-
-            public bool Handled { get; set; }
-        }
-
-        public class TouchEventArgs : EventArgs
-        {
-            public TouchEventArgs(bool handled, MotionEvent e)
-            {
-                Handled = handled;
-                Event = e;
-            }
-
-            public bool Handled { get; set; }
-            public MotionEvent Event { get; }
         }
 
         public class FocusChangeEventArgs : EventArgs

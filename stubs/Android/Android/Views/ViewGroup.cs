@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Content.Res;
-using Android.Graphics;
 using Android.Runtime;
 using Android.Util;
 
@@ -16,14 +15,6 @@ namespace Android.Views
         private readonly List<View> _children = new List<View>();
 
         public ViewGroup(Context context) : base(context)
-        {
-        }
-
-        public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
         {
         }
 
@@ -39,19 +30,9 @@ namespace Android.Views
 
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
 
-        public int IndexOfChild(View child) => _children.IndexOf(child);
-
         public void AddView(View child) => AddView(child, -1);
 
         public void AddView(View child, int index) => AddView(child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams());
-
-        public void AddView(View child, int width, int height)
-        {
-            LayoutParams layoutParams = GenerateDefaultLayoutParams();
-            layoutParams.Width = width;
-            layoutParams.Height = height;
-            AddView(child, -1, layoutParams);
-        }
 
         public void AddView(View child, LayoutParams @params) => AddView(child, -1, @params);
 
@@ -118,18 +99,6 @@ namespace Android.Views
 
         protected virtual bool CheckLayoutParams(LayoutParams p) => p != null;
 
-        public override void Draw(Canvas canvas)
-        {
-            base.Draw(canvas);
-            foreach (View child in _children.ToArray())
-            {
-                if (child.Visibility == ViewStates.Visible)
-                {
-                    child.Draw(canvas);
-                }
-            }
-        }
-
         internal override View FindViewTraversal(int id)
         {
             if (id == Id)
@@ -186,7 +155,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)

@@ -2,7 +2,6 @@
 // dialog's window holds the decor view (the root of its view tree), its flags and the focused view.
 using System;
 using Android.Content;
-using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Runtime;
@@ -14,29 +13,14 @@ namespace Android.Views
     [Flags]
     public enum WindowManagerFlags
     {
-        Fullscreen = 0x400,
-        KeepScreenOn = 0x80,
-        LayoutNoLimits = 0x200,
-        NotFocusable = 0x8,
-        NotTouchable = 0x10,
-        Secure = 0x2000,
-        TranslucentStatus = 0x4000000,
-        DrawsSystemBarBackgrounds = unchecked((int)0x80000000)
+        NotTouchable = 0x10
     }
 
     [Flags]
     public enum SoftInput
     {
-        StateUnspecified = 0,
-        StateUnchanged = 1,
-        StateHidden = 2,
         StateAlwaysHidden = 3,
-        StateVisible = 4,
-        StateAlwaysVisible = 5,
-        AdjustUnspecified = 0,
-        AdjustResize = 0x10,
-        AdjustPan = 0x20,
-        AdjustNothing = 0x30
+        AdjustResize = 0x10
     }
 
     [Register("android/view/WindowManager$LayoutParams", DoNotGenerateAcw = true)]
@@ -68,9 +52,7 @@ namespace Android.Views
         public View DecorView { get; }
         public View CurrentFocus { get; private set; }
         public WindowManagerLayoutParams Attributes { get; } = new WindowManagerLayoutParams();
-        public int StatusBarColor { get; set; }
         internal IBinder Token { get; } = new Binder();
-        internal ViewGroup ContentParent => _content;
 
         public void SetContentView(int layoutResID)
         {
@@ -90,19 +72,9 @@ namespace Android.Views
 
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
 
-        public void AddFlags(WindowManagerFlags flags) => SetFlags(flags, flags);
-
         public void ClearFlags(WindowManagerFlags flags) => SetFlags(0, flags);
 
-        public void SetLayout(int width, int height)
-        {
-            Attributes.Width = width;
-            Attributes.Height = height;
-        }
-
         public void SetBackgroundDrawable(Drawable drawable) => DecorView.Background = drawable;
-
-        public void SetStatusBarColor(Color color) => StatusBarColor = color;
 
         internal void Attach()
         {
@@ -164,10 +136,6 @@ namespace Android.Views
         {
         }
 
-        public int DisplayId => 0;
-
         public void GetMetrics(DisplayMetrics outMetrics) => outMetrics.SetTo(DisplayMetrics.Screen);
-
-        public void GetRealMetrics(DisplayMetrics outMetrics) => outMetrics.SetTo(DisplayMetrics.Screen);
     }
 }

@@ -25,15 +25,7 @@ namespace Android.Widget
         {
         }
 
-        public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
         public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-        }
-
-        protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
@@ -50,11 +42,6 @@ namespace Android.Widget
         {
             public LayoutParams(int width, int height) : base(width, height)
             {
-            }
-
-            public LayoutParams(int width, int height, GravityFlags gravity) : base(width, height)
-            {
-                Gravity = gravity;
             }
 
             public LayoutParams(ViewGroup.LayoutParams source) : base(source)
@@ -97,10 +84,6 @@ namespace Android.Widget
         public Orientation Orientation { get; set; }
         public GravityFlags Gravity { get; private set; }
 
-        public void SetGravity(GravityFlags gravity) => Gravity = gravity;
-
-        public void SetHorizontalGravity(GravityFlags horizontalGravity) => Gravity = (Gravity & ~GravityFlags.FillHorizontal & ~GravityFlags.Start & ~GravityFlags.End) | horizontalGravity;
-
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
 
         protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams()
@@ -125,11 +108,6 @@ namespace Android.Widget
         {
             public LayoutParams(int width, int height) : base(width, height)
             {
-            }
-
-            public LayoutParams(int width, int height, float weight) : base(width, height)
-            {
-                Weight = weight;
             }
 
             public LayoutParams(ViewGroup.LayoutParams source) : base(source)
@@ -178,8 +156,6 @@ namespace Android.Widget
 
         public GravityFlags Gravity { get; private set; }
 
-        public void SetGravity(GravityFlags gravity) => Gravity = gravity;
-
         public void SetHorizontalGravity(GravityFlags horizontalGravity) => Gravity = (Gravity & ~GravityFlags.FillHorizontal & ~GravityFlags.Start & ~GravityFlags.End) | horizontalGravity;
 
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
@@ -209,55 +185,10 @@ namespace Android.Widget
         }
     }
 
-    [Register("android/widget/ScrollView", DoNotGenerateAcw = true)]
-    public class ScrollView : FrameLayout
-    {
-        public ScrollView(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public ScrollView(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public ScrollView(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public ScrollView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-        }
-
-        protected ScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
-        public int ScrollY { get; private set; }
-
-        public void ScrollTo(int x, int y) => ScrollY = y;
-    }
-
     [Register("android/widget/RadioGroup", DoNotGenerateAcw = true)]
     public class RadioGroup : LinearLayout
     {
-        public RadioGroup(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public RadioGroup(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public RadioGroup(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public RadioGroup(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-            ReadGroup(attrs);
-        }
-
-        protected RadioGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        public RadioGroup(Context context) : base(context)
         {
         }
 
@@ -326,11 +257,6 @@ namespace Android.Widget
             }
             CheckedRadioButtonId = id;
             CheckedChange?.Invoke(this, new CheckedChangeEventArgs(id));
-        }
-
-        private void ReadGroup(IAttributeSet attrs)
-        {
-            Orientation = attrs?.Android("orientation") == "horizontal" ? Orientation.Horizontal : Orientation.Vertical;
         }
 
         public class CheckedChangeEventArgs : EventArgs

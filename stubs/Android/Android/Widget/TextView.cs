@@ -29,10 +29,6 @@ namespace Android.Widget
         {
         }
 
-        public TextView(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
         public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
         {
             Read(attrs);
@@ -46,12 +42,6 @@ namespace Android.Widget
         {
             get => _text;
             set => SetText(value);
-        }
-
-        public ICharSequence TextFormatted
-        {
-            get => new SpannableString(_text);
-            set => SetText(value?.ToString());
         }
 
         public string Hint { get; set; }
@@ -71,28 +61,11 @@ namespace Android.Widget
 
         public void SetTextColor(Color color) => CurrentTextColor = color;
 
-        public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = Typeface.Create(tf, style);
-
-        public void SetTextSize(ComplexUnitType unit, float size) => TextSize = TypedValue.ApplyDimension(unit, size, Resources.Shared.DisplayMetrics);
-
         public void AddTextChangedListener(ITextWatcher watcher) => _watchers.Add(watcher);
 
         public void RemoveTextChangedListener(ITextWatcher watcher) => _watchers.Remove(watcher);
 
         public void SetFilters(IInputFilter[] filters) => _filters = filters ?? throw new IllegalArgumentException("filters");
-
-        public IInputFilter[] GetFilters() => _filters;
-
-        // The IME's action key: the EditorAction handlers get it first; unhandled Done hides the keyboard.
-        public void OnEditorAction(ImeAction actionCode)
-        {
-            var args = new EditorActionEventArgs(EditorAction != null, actionCode, null);
-            EditorAction?.Invoke(this, args);
-            if (!args.Handled && actionCode == ImeAction.Done)
-            {
-                InputMethodManager.Shared.HideSoftInputFromWindow(WindowToken, HideSoftInputFlags.None);
-            }
-        }
 
         // The filters shape the new text, then watchers and handlers hear before, on and after the change.
         public void SetText(string text)
@@ -163,41 +136,20 @@ namespace Android.Widget
 
         public class EditorActionEventArgs : EventArgs
         {
-            public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent e)
-            {
-                Handled = handled;
-                ActionId = actionId;
-                Event = e;
-            }
-
-            public bool Handled { get; set; }
             public ImeAction ActionId { get; }
-            public KeyEvent Event { get; }
         }
     }
 
     [Register("android/widget/EditText", DoNotGenerateAcw = true)]
     public class EditText : TextView
     {
-        public EditText(Context context) : this(context, null, 0, 0)
-        {
-        }
-
         public EditText(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public EditText(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
         {
         }
 
         public EditText(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
         {
             Read(attrs);
-        }
-
-        protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
         }
 
         public int SelectionStart { get; private set; }
@@ -215,8 +167,6 @@ namespace Android.Widget
             SelectionEnd = stop;
         }
 
-        public void SelectAll() => SetSelection(0, Length());
-
         internal override void OnTextChanged(string text)
         {
             SelectionStart = System.Math.Min(SelectionStart, text.Length);
@@ -229,25 +179,13 @@ namespace Android.Widget
     [Register("android/widget/Button", DoNotGenerateAcw = true)]
     public class Button : TextView
     {
-        public Button(Context context) : this(context, null, 0, 0)
-        {
-        }
-
         public Button(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public Button(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
         {
         }
 
         public Button(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
         {
             Read(attrs);
-        }
-
-        protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
         }
 
         private void Read(IAttributeSet attrs) => Clickable = ResourceTable.ParseBool(attrs?.AndroidRaw("clickable"), true);
@@ -258,24 +196,7 @@ namespace Android.Widget
     {
         private bool _checked;
 
-        public CompoundButton(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public CompoundButton(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public CompoundButton(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public CompoundButton(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-            Read(attrs);
-        }
-
-        protected CompoundButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        protected CompoundButton(Context context) : base(context, null)
         {
         }
 
@@ -310,8 +231,6 @@ namespace Android.Widget
         {
         }
 
-        private void Read(IAttributeSet attrs) => _checked = ResourceTable.ParseBool(attrs?.AndroidRaw("checked"), false);
-
         public class CheckedChangeEventArgs : EventArgs
         {
             public CheckedChangeEventArgs(bool isChecked)
@@ -326,23 +245,7 @@ namespace Android.Widget
     [Register("android/widget/CheckBox", DoNotGenerateAcw = true)]
     public class CheckBox : CompoundButton
     {
-        public CheckBox(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public CheckBox(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public CheckBox(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public CheckBox(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-        }
-
-        protected CheckBox(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        public CheckBox(Context context) : base(context)
         {
         }
     }
@@ -350,23 +253,7 @@ namespace Android.Widget
     [Register("android/widget/Switch", DoNotGenerateAcw = true)]
     public class Switch : CompoundButton
     {
-        public Switch(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public Switch(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public Switch(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public Switch(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-        }
-
-        protected Switch(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        public Switch(Context context) : base(context)
         {
         }
     }
@@ -374,23 +261,7 @@ namespace Android.Widget
     [Register("android/widget/RadioButton", DoNotGenerateAcw = true)]
     public class RadioButton : CompoundButton
     {
-        public RadioButton(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public RadioButton(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public RadioButton(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public RadioButton(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-        }
-
-        protected RadioButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        public RadioButton(Context context) : base(context)
         {
         }
 
@@ -411,24 +282,7 @@ namespace Android.Widget
         private string _textOn = "ON";
         private string _textOff = "OFF";
 
-        public ToggleButton(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public ToggleButton(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public ToggleButton(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public ToggleButton(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-            Read(attrs);
-        }
-
-        protected ToggleButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        public ToggleButton(Context context) : base(context)
         {
         }
 
@@ -453,13 +307,6 @@ namespace Android.Widget
         }
 
         internal override void OnCheckedChanged(bool isChecked) => Text = isChecked ? _textOn : _textOff;
-
-        private void Read(IAttributeSet attrs)
-        {
-            _textOn = attrs?.Android("textOn") ?? _textOn;
-            _textOff = attrs?.Android("textOff") ?? _textOff;
-            OnCheckedChanged(Checked);
-        }
     }
 
     [Register("android/widget/CheckedTextView", DoNotGenerateAcw = true)]
@@ -487,8 +334,6 @@ namespace Android.Widget
         }
 
         public bool Checked { get; set; }
-
-        public void Toggle() => Checked = !Checked;
 
         private void Read(IAttributeSet attrs) => Checked = ResourceTable.ParseBool(attrs?.AndroidRaw("checked"), false);
     }

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android's other android.widget views: images, progress and rating bars, the
-// search view, spaces and toasts (a toast prints its text on the console, the phone's only screen).
+// Stand-in for Mono.Android's other android.widget views: images, progress, seek and rating bars, and
+// the search view.
 using System;
 using Android.Content;
 using Android.Content.Res;
@@ -14,25 +14,13 @@ namespace Android.Widget
     [Register("android/widget/ImageView", DoNotGenerateAcw = true)]
     public class ImageView : View
     {
-        public ImageView(Context context) : this(context, null, 0, 0)
-        {
-        }
-
         public ImageView(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public ImageView(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
         {
         }
 
         public ImageView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
         {
             Read(attrs);
-        }
-
-        protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
         }
 
         public Drawable Drawable { get; private set; }
@@ -44,10 +32,6 @@ namespace Android.Widget
 
         public void SetColorFilter(Color color) => ColorFilter = new PorterDuffColorFilter(color, PorterDuff.Mode.SrcAtop);
 
-        public void SetColorFilter(ColorFilter cf) => ColorFilter = cf;
-
-        public void ClearColorFilter() => ColorFilter = null;
-
         private void Read(IAttributeSet attrs)
         {
             int src = ResourceTable.ReferenceId(attrs?.AndroidRaw("src") ?? attrs?.AppRaw("srcCompat"));
@@ -58,54 +42,14 @@ namespace Android.Widget
         }
     }
 
-    [Register("android/widget/ImageButton", DoNotGenerateAcw = true)]
-    public class ImageButton : ImageView
-    {
-        public ImageButton(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public ImageButton(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public ImageButton(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public ImageButton(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-        }
-
-        protected ImageButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-    }
-
     [Register("android/widget/ProgressBar", DoNotGenerateAcw = true)]
     public class ProgressBar : View
     {
         private int _progress;
 
-        public ProgressBar(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public ProgressBar(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public ProgressBar(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
         public ProgressBar(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
         {
             Read(attrs);
-        }
-
-        protected ProgressBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
         }
 
         public int Max { get; set; } = 100;
@@ -143,23 +87,7 @@ namespace Android.Widget
     [Register("android/widget/SeekBar", DoNotGenerateAcw = true)]
     public class SeekBar : ProgressBar
     {
-        public SeekBar(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public SeekBar(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public SeekBar(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public SeekBar(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-        }
-
-        protected SeekBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        public SeekBar(Context context) : base(context, null, 0, 0)
         {
         }
 
@@ -187,25 +115,13 @@ namespace Android.Widget
     {
         private float _rating;
 
-        public RatingBar(Context context) : this(context, null, 0, 0)
-        {
-        }
-
         public RatingBar(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public RatingBar(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
         {
         }
 
         public RatingBar(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
         {
             Read(attrs);
-        }
-
-        protected RatingBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
         }
 
         public int NumStars { get; set; } = 5;
@@ -252,127 +168,18 @@ namespace Android.Widget
         }
     }
 
-    [Register("android/widget/Space", DoNotGenerateAcw = true)]
-    public class Space : View
-    {
-        public Space(Context context) : this(context, null, 0, 0)
-        {
-        }
-
-        public Space(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public Space(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public Space(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-        }
-
-        protected Space(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-    }
-
     [Register("android/widget/SearchView", DoNotGenerateAcw = true)]
     public class SearchView : LinearLayout
     {
-        public SearchView(Context context) : this(context, null, 0, 0)
+        public SearchView(Context context) : base(context)
         {
         }
-
-        public SearchView(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public SearchView(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
-        public SearchView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-            ReadSearch(attrs);
-        }
-
-        protected SearchView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
-        public string Query { get; private set; } = string.Empty;
-        public string QueryHint { get; set; }
-        public bool Iconified { get; set; } = true;
 
         public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
-        public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
-
-        // Sets the query text; submit then submits it, as the keyboard's search key does.
-        public void SetQuery(string query, bool submit)
-        {
-            query ??= string.Empty;
-            if (query != Query)
-            {
-                Query = query;
-                QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(false, query));
-            }
-            if (submit && query.Length > 0)
-            {
-                QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(false, query));
-            }
-        }
-
-        private void ReadSearch(IAttributeSet attrs) => QueryHint = attrs?.Android("queryHint");
 
         public class QueryTextChangeEventArgs : EventArgs
         {
-            public QueryTextChangeEventArgs(bool handled, string newText)
-            {
-                Handled = handled;
-                NewText = newText;
-            }
-
-            public bool Handled { get; set; }
             public string NewText { get; }
         }
-
-        public class QueryTextSubmitEventArgs : EventArgs
-        {
-            public QueryTextSubmitEventArgs(bool handled, string query)
-            {
-                Handled = handled;
-                Query = query;
-            }
-
-            public bool Handled { get; set; }
-            public string Query { get; }
-        }
-    }
-
-    public enum ToastLength
-    {
-        Short = 0,
-        Long = 1
-    }
-
-    [Register("android/widget/Toast", DoNotGenerateAcw = true)]
-    public class Toast : Java.Lang.Object
-    {
-        private Toast(string text, ToastLength duration)
-        {
-            Text = text;
-            Duration = duration;
-        }
-
-        public string Text { get; private set; }
-        public ToastLength Duration { get; set; }
-
-        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text, duration);
-
-        public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast(context.GetString(resId), duration);
-
-        public void SetText(string text) => Text = text;
-
-        public void Show() => Console.WriteLine($"[toast] {Text}");
     }
 }

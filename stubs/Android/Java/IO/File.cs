@@ -12,49 +12,15 @@ namespace Java.IO
             Path = pathname;
         }
 
-        public File(File parent, string child)
-        {
-            Path = System.IO.Path.Combine(parent.Path, child);
-        }
-
         public string Path { get; }
 
         public string AbsolutePath => System.IO.Path.GetFullPath(Path);
-
-        public string Name => System.IO.Path.GetFileName(Path);
 
         public bool IsDirectory => Directory.Exists(Path);
 
         public bool IsFile => System.IO.File.Exists(Path);
 
         public bool Exists() => IsFile || IsDirectory;
-
-        public long Length() => IsFile ? new FileInfo(Path).Length : 0;
-
-        public bool Mkdirs()
-        {
-            if (Exists())
-            {
-                return false;
-            }
-            Directory.CreateDirectory(Path);
-            return true;
-        }
-
-        public bool Delete()
-        {
-            if (IsFile)
-            {
-                System.IO.File.Delete(Path);
-                return true;
-            }
-            if (IsDirectory && Directory.GetFileSystemEntries(Path).Length == 0)
-            {
-                Directory.Delete(Path);
-                return true;
-            }
-            return false;
-        }
 
         public override string ToString() => Path;
     }

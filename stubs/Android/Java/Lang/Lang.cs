@@ -41,8 +41,6 @@ namespace Java.Lang
         public override bool Equals(object obj) => obj is String other && other._value == _value;
 
         public override int GetHashCode() => _value.GetHashCode();
-
-        public static implicit operator String(string value) => value == null ? null : new String(value);
     }
 
     [Register("java/lang/Enum", DoNotGenerateAcw = true)]
@@ -73,11 +71,7 @@ namespace Java.Lang
             _value = value;
         }
 
-        public double DoubleValue() => _value;
-
         public float FloatValue() => (float)_value;
-
-        public int IntValue() => (int)_value;
 
         public override string ToString() => _value.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }

@@ -32,22 +32,6 @@ namespace Android.Content.Res
             return ResourceTable.TryParseReference(reference, out _, out string type, out string entry) ? ResourceTable.GetId(type, entry) : 0;
         }
 
-        public string GetResourceName(int resid) => $"{ResourceTable.PackageName}:{GetResourceTypeName(resid)}/{GetResourceEntryName(resid)}";
-
-        public string GetResourceEntryName(int resid) => ResourceTable.NameOf(resid, null);
-
-        public string GetResourceTypeName(int resid)
-        {
-            return ResourceTable.TryGetName(resid, out string type, out _) ? type : throw new NotFoundException($"Resource ID #0x{resid:x}");
-        }
-
-        public string GetString(int id)
-        {
-            string name = ResourceTable.NameOf(id, "string");
-            string value = ResourceTable.Resolve("@string/" + name);
-            return value == "@string/" + name ? throw new NotFoundException($"String resource ID #0x{id:x}") : value;
-        }
-
         public int GetColor(int id) => GetColor(id, null);
 
         public int GetColor(int id, Theme theme)
@@ -55,22 +39,6 @@ namespace Android.Content.Res
             string name = ResourceTable.NameOf(id, "color");
             return ResourceTable.ParseColor("@color/" + name) ?? throw new NotFoundException($"Color resource ID #0x{id:x} ({name})");
         }
-
-        public float GetDimension(int id)
-        {
-            string name = ResourceTable.NameOf(id, "dimen");
-            return ResourceTable.ParseDimension("@dimen/" + name) ?? throw new NotFoundException($"Dimension resource ID #0x{id:x}");
-        }
-
-        public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
-
-        public int GetInteger(int id)
-        {
-            string name = ResourceTable.NameOf(id, "integer");
-            return ResourceTable.ParseInt(null, "@integer/" + name, 0);
-        }
-
-        public bool GetBoolean(int id) => ResourceTable.ParseBool("@bool/" + ResourceTable.NameOf(id, "bool"), false);
 
         public Drawable GetDrawable(int id) => GetDrawable(id, null);
 
@@ -94,10 +62,6 @@ namespace Android.Content.Res
             internal Theme()
             {
             }
-
-            public TypedArray ObtainStyledAttributes(int[] attrs) => new TypedArray(null, attrs);
-
-            public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes) => new TypedArray(set, attrs);
         }
 
         [Register("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]
@@ -116,22 +80,14 @@ namespace Android.Content.Res
     {
         private readonly IAttributeSet _attrs;
         private readonly Dictionary<int, string> _names;
-        private readonly int _length;
 
         internal TypedArray(IAttributeSet attrs, int[] styleable)
         {
             _attrs = attrs;
             _names = ResourceTable.StyleableAttributes(styleable);
-            _length = styleable?.Length ?? 0;
         }
 
-        public int Length() => _length;
-
-        public bool HasValue(int index) => Raw(index) != null;
-
         public string GetString(int index) => ResourceTable.Resolve(Raw(index));
-
-        public Java.Lang.ICharSequence GetText(int index) => GetString(index) is string text ? new Java.Lang.String(text) : null;
 
         public int GetInt(int index, int defValue) => ResourceTable.ParseInt(AttributeName(index), Raw(index), defValue);
 
@@ -140,16 +96,6 @@ namespace Android.Content.Res
         public bool GetBoolean(int index, bool defValue) => ResourceTable.ParseBool(Raw(index), defValue);
 
         public float GetFloat(int index, float defValue) => ResourceTable.ParseFloat(Raw(index), defValue);
-
-        public float GetDimension(int index, float defValue) => ResourceTable.ParseDimension(Raw(index)) ?? defValue;
-
-        public int GetDimensionPixelSize(int index, int defValue)
-        {
-            float? pixels = ResourceTable.ParseDimension(Raw(index));
-            return pixels.HasValue ? (int)Math.Round(pixels.Value) : defValue;
-        }
-
-        public int GetColor(int index, int defValue) => ResourceTable.ParseColor(Raw(index)) ?? defValue;
 
         public int GetResourceId(int index, int defValue)
         {

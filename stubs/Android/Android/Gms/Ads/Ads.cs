@@ -8,7 +8,6 @@ using Android.Gms.Ads.Initialization;
 using Android.Gms.Ads.NativeAd;
 using Android.OS;
 using Android.Runtime;
-using Android.Util;
 using Android.Views;
 
 namespace Android.Gms.Ads
@@ -37,9 +36,6 @@ namespace Android.Gms.Ads
     [Register("com/google/android/gms/ads/LoadAdError", DoNotGenerateAcw = true)]
     public sealed class LoadAdError : AdError
     {
-        public LoadAdError(int code, string message, string domain) : base(code, message, domain)
-        {
-        }
     }
 
     [Register("com/google/android/gms/ads/AdRequest", DoNotGenerateAcw = true)]
@@ -50,8 +46,6 @@ namespace Android.Gms.Ads
         public AdRequest()
         {
         }
-
-        public Bundle GetNetworkExtrasBundle(Java.Lang.Class adapterClass) => _networkExtras.TryGetValue(adapterClass.Name, out Bundle extras) ? extras : null;
 
         [Register("com/google/android/gms/ads/AdRequest$Builder", DoNotGenerateAcw = true)]
         public class Builder : Java.Lang.Object
@@ -71,14 +65,6 @@ namespace Android.Gms.Ads
     [Register("com/google/android/gms/ads/AdListener", DoNotGenerateAcw = true)]
     public abstract class AdListener : Java.Lang.Object
     {
-        public virtual void OnAdClicked()
-        {
-        }
-
-        public virtual void OnAdClosed()
-        {
-        }
-
         public virtual void OnAdFailedToLoad(LoadAdError p0)
         {
         }
@@ -88,10 +74,6 @@ namespace Android.Gms.Ads
         }
 
         public virtual void OnAdLoaded()
-        {
-        }
-
-        public virtual void OnAdOpened()
         {
         }
     }
@@ -105,10 +87,6 @@ namespace Android.Gms.Ads
             Height = height;
         }
 
-        public static AdSize Banner { get; } = new AdSize(320, 50);
-        public static AdSize LargeBanner { get; } = new AdSize(320, 100);
-        public static AdSize MediumRectangle { get; } = new AdSize(300, 250);
-
         public int Width { get; }
         public int Height { get; }
 
@@ -118,10 +96,6 @@ namespace Android.Gms.Ads
         {
             return new AdSize(width, Math.Clamp((int)Math.Round(width * 50 / 320.0), 50, 90));
         }
-
-        public int GetWidthInPixels(Context context) => (int)Math.Round(Width * context.Resources.DisplayMetrics.Density);
-
-        public int GetHeightInPixels(Context context) => (int)Math.Round(Height * context.Resources.DisplayMetrics.Density);
 
         public override string ToString() => $"{Width}x{Height}";
     }
@@ -134,22 +108,9 @@ namespace Android.Gms.Ads
         {
         }
 
-        public AdView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-            AdUnitId = attrs?.App("adUnitId");
-            string size = attrs?.App("adSize");
-            AdSize = size == "BANNER" ? AdSize.Banner : size == "LARGE_BANNER" ? AdSize.LargeBanner : size == "MEDIUM_RECTANGLE" ? AdSize.MediumRectangle : null;
-        }
-
-        private AdView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public string AdUnitId { get; set; }
         public AdSize AdSize { get; set; }
         public AdListener AdListener { get; set; }
-        public bool IsLoading => false;
-        public bool IsDestroyed { get; private set; }
 
         public void LoadAd(AdRequest adRequest)
         {
@@ -159,25 +120,11 @@ namespace Android.Gms.Ads
             }
             Looper.Post(() =>
             {
-                if (IsDestroyed)
-                {
-                    return;
-                }
                 Console.WriteLine($"[ad] banner shown ({AdSize})");
                 AdListener?.OnAdLoaded();
                 AdListener?.OnAdImpression();
             });
         }
-
-        public void Pause()
-        {
-        }
-
-        public void Resume()
-        {
-        }
-
-        public void Destroy() => IsDestroyed = true;
     }
 
     // The base of a full-screen ad's load callback: the loaded ad reaches the managed method bound
@@ -186,10 +133,6 @@ namespace Android.Gms.Ads
     public abstract class AdLoadCallback : Java.Lang.Object
     {
         protected AdLoadCallback()
-        {
-        }
-
-        protected AdLoadCallback(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
@@ -210,10 +153,6 @@ namespace Android.Gms.Ads
     [Register("com/google/android/gms/ads/FullScreenContentCallback", DoNotGenerateAcw = true)]
     public abstract class FullScreenContentCallback : Java.Lang.Object
     {
-        public virtual void OnAdClicked()
-        {
-        }
-
         public virtual void OnAdDismissedFullScreenContent()
         {
         }
@@ -273,8 +212,6 @@ namespace Android.Gms.Ads
     {
         public static bool IsInitialized { get; private set; }
 
-        public static void Initialize(Context context) => Initialize(context, null);
-
         public static void Initialize(Context context, IOnInitializationCompleteListener listener)
         {
             IsInitialized = true;
@@ -290,22 +227,17 @@ namespace Android.Gms.Ads
     public sealed class AdLoader : Java.Lang.Object
     {
         private readonly NativeAd.NativeAd.IOnNativeAdLoadedListener _nativeListener;
-        private readonly AdListener _adListener;
 
-        private AdLoader(NativeAd.NativeAd.IOnNativeAdLoadedListener nativeListener, AdListener adListener)
+        private AdLoader(NativeAd.NativeAd.IOnNativeAdLoadedListener nativeListener)
         {
             _nativeListener = nativeListener;
-            _adListener = adListener;
         }
-
-        public bool IsLoading => false;
 
         public void LoadAd(AdRequest adRequest)
         {
             Looper.Post(() =>
             {
                 _nativeListener?.OnNativeAdLoaded(new TestNativeAd());
-                _adListener?.OnAdLoaded();
             });
         }
 
@@ -313,7 +245,6 @@ namespace Android.Gms.Ads
         public sealed class Builder : Java.Lang.Object
         {
             private NativeAd.NativeAd.IOnNativeAdLoadedListener _nativeListener;
-            private AdListener _adListener;
 
             public Builder(Context context, string adUnitId)
             {
@@ -325,13 +256,7 @@ namespace Android.Gms.Ads
                 return this;
             }
 
-            public Builder WithAdListener(AdListener listener)
-            {
-                _adListener = listener;
-                return this;
-            }
-
-            public AdLoader Build() => new AdLoader(_nativeListener, _adListener);
+            public AdLoader Build() => new AdLoader(_nativeListener);
         }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for Play services ads' interstitial, rewarded, app open and initialization types: ads load
-// at once and show on the console; a rewarded ad grants its reward (1 "reward") while shown.
-using System;
+// at once and show on the console; a rewarded ad grants its reward while shown.
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
@@ -11,8 +10,6 @@ namespace Android.Gms.Ads.Initialization
     [Register("com/google/android/gms/ads/initialization/AdapterStatus", "", "")]
     public interface IAdapterStatus : IJavaObject
     {
-        string Description { get; }
-        int Latency { get; }
     }
 
     [Register("com/google/android/gms/ads/initialization/InitializationStatus", "", "")]
@@ -36,8 +33,6 @@ namespace Android.Gms.Ads.Initialization
 
         private sealed class AdapterStatus : Java.Lang.Object, IAdapterStatus
         {
-            public string Description => "Ready";
-            public int Latency => 0;
         }
     }
 }
@@ -48,10 +43,6 @@ namespace Android.Gms.Ads.Interstitial
     public abstract class InterstitialAdLoadCallback : AdLoadCallback
     {
         protected InterstitialAdLoadCallback()
-        {
-        }
-
-        protected InterstitialAdLoadCallback(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
     }
@@ -77,18 +68,12 @@ namespace Android.Gms.Ads.Rewarded
     [Register("com/google/android/gms/ads/rewarded/RewardItem", "", "")]
     public interface IRewardItem : IJavaObject
     {
-        int Amount { get; }
-        string Type { get; }
     }
 
     [Register("com/google/android/gms/ads/rewarded/RewardedAdLoadCallback", DoNotGenerateAcw = true)]
     public abstract class RewardedAdLoadCallback : AdLoadCallback
     {
         protected RewardedAdLoadCallback()
-        {
-        }
-
-        protected RewardedAdLoadCallback(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
     }
@@ -115,8 +100,6 @@ namespace Android.Gms.Ads.Rewarded
 
         private sealed class Reward : Java.Lang.Object, IRewardItem
         {
-            public int Amount => 1;
-            public string Type => "reward";
         }
     }
 }
@@ -126,19 +109,11 @@ namespace Android.Gms.Ads.AppOpen
     [Register("com/google/android/gms/ads/appopen/AppOpenAd", DoNotGenerateAcw = true)]
     public class AppOpenAd : FullScreenAd
     {
-        public const int AppOpenAdOrientationPortrait = 1;
-        public const int AppOpenAdOrientationLandscape = 2;
-
         internal AppOpenAd(string adUnitId) : base(adUnitId)
         {
         }
 
         public static void Load(Context context, string adUnitId, AdRequest request, int orientation, AppOpenAdLoadCallback loadCallback)
-        {
-            AdLoadCallback.Deliver(loadCallback, new AppOpenAd(adUnitId));
-        }
-
-        public static void Load(Context context, string adUnitId, AdRequest request, AppOpenAdLoadCallback loadCallback)
         {
             AdLoadCallback.Deliver(loadCallback, new AppOpenAd(adUnitId));
         }
@@ -149,10 +124,6 @@ namespace Android.Gms.Ads.AppOpen
         public abstract class AppOpenAdLoadCallback : AdLoadCallback
         {
             protected AppOpenAdLoadCallback()
-            {
-            }
-
-            protected AppOpenAdLoadCallback(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
             {
             }
         }

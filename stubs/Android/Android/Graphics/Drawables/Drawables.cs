@@ -14,10 +14,7 @@ namespace Android.Graphics.Drawables
     {
         public Rect Bounds { get; } = new Rect();
         public int? Tint { get; private set; }
-        public ColorFilter ColorFilter { get; set; }
-        public virtual int IntrinsicWidth => -1;
         public virtual int IntrinsicHeight => -1;
-        public virtual int Alpha { get; set; } = 255;
 
         public void SetBounds(int left, int top, int right, int bottom) => Bounds.Set(left, top, right, bottom);
 
@@ -26,10 +23,6 @@ namespace Android.Graphics.Drawables
         }
 
         public virtual void SetTint(int tintColor) => Tint = tintColor;
-
-        public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter(color, mode);
-
-        public virtual Drawable Mutate() => this;
     }
 
     [Register("android/graphics/drawable/ColorDrawable", DoNotGenerateAcw = true)]
@@ -65,7 +58,6 @@ namespace Android.Graphics.Drawables
         public int InsetRight { get; }
         public int InsetBottom { get; }
 
-        public override int IntrinsicWidth => Drawable.IntrinsicWidth < 0 ? -1 : Drawable.IntrinsicWidth + InsetLeft + InsetRight;
         public override int IntrinsicHeight => Drawable.IntrinsicHeight < 0 ? -1 : Drawable.IntrinsicHeight + InsetTop + InsetBottom;
     }
 
@@ -82,7 +74,6 @@ namespace Android.Graphics.Drawables
         }
 
         public string Name { get; }
-        public override int IntrinsicWidth => _size.Value.Width;
         public override int IntrinsicHeight => _size.Value.Height;
 
         public override string ToString() => "@drawable/" + Name;

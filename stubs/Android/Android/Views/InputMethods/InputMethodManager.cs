@@ -7,30 +7,12 @@ namespace Android.Views.InputMethods
 {
     public enum ImeAction
     {
-        ImeNull = 0,
-        Unspecified = 0,
-        None = 1,
-        Go = 2,
-        Search = 3,
-        Send = 4,
-        Next = 5,
-        Done = 6,
-        Previous = 7
-    }
-
-    [Flags]
-    public enum ShowFlags
-    {
-        Implicit = 1,
-        Forced = 2
+        Done = 6
     }
 
     [Flags]
     public enum HideSoftInputFlags
     {
-        None = 0,
-        ImplicitOnly = 1,
-        NotAlways = 2
     }
 
     [Register("android/view/inputmethod/InputMethodManager", DoNotGenerateAcw = true)]
@@ -45,16 +27,6 @@ namespace Android.Views.InputMethods
         // True while the soft keyboard is shown.
         public bool IsAcceptingText { get; private set; }
 
-        public bool ShowSoftInput(View view, ShowFlags flags)
-        {
-            if (view?.WindowToken == null)
-            {
-                return false;
-            }
-            IsAcceptingText = true;
-            return true;
-        }
-
         public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags)
         {
             if (windowToken == null)
@@ -65,7 +37,5 @@ namespace Android.Views.InputMethods
             IsAcceptingText = false;
             return wasShown;
         }
-
-        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) => IsAcceptingText = !IsAcceptingText;
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for AndroidX's DrawerLayout: children with a layout_gravity of start/left or end/right
-// are drawers, opened and closed (at once, there is no animation) with the listeners told.
+// are drawers, opened and closed (at once, there is no animation) with the DrawerOpened and
+// DrawerClosed handlers told.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,22 +14,9 @@ namespace AndroidX.DrawerLayout.Widget
     [Register("androidx/drawerlayout/widget/DrawerLayout", DoNotGenerateAcw = true)]
     public class DrawerLayout : ViewGroup
     {
-        public const int LockModeUnlocked = 0;
-        public const int LockModeLockedClosed = 1;
-        public const int LockModeLockedOpen = 2;
-
         private readonly HashSet<View> _open = new HashSet<View>();
-        private readonly List<IDrawerListener> _listeners = new List<IDrawerListener>();
-
-        public DrawerLayout(Context context) : this(context, null, 0, 0)
-        {
-        }
 
         public DrawerLayout(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public DrawerLayout(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
         {
         }
 
@@ -36,24 +24,10 @@ namespace AndroidX.DrawerLayout.Widget
         {
         }
 
-        protected DrawerLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
-        public int DrawerLockMode { get; private set; }
-
         public event EventHandler<DrawerOpenedEventArgs> DrawerOpened;
         public event EventHandler<DrawerClosedEventArgs> DrawerClosed;
 
-        public void AddDrawerListener(IDrawerListener listener) => _listeners.Add(listener);
-
-        public void RemoveDrawerListener(IDrawerListener listener) => _listeners.Remove(listener);
-
-        public void SetDrawerLockMode(int lockMode) => DrawerLockMode = lockMode;
-
         public void OpenDrawer(int gravity) => OpenDrawer(FindDrawer(gravity));
-
-        public void OpenDrawer(int gravity, bool animate) => OpenDrawer(gravity);
 
         public void OpenDrawer(View drawerView)
         {
@@ -65,17 +39,10 @@ namespace AndroidX.DrawerLayout.Widget
             {
                 return;
             }
-            foreach (IDrawerListener listener in _listeners.ToArray())
-            {
-                listener.OnDrawerSlide(drawerView, 1f);
-                listener.OnDrawerOpened(drawerView);
-            }
             DrawerOpened?.Invoke(this, new DrawerOpenedEventArgs(drawerView));
         }
 
         public void CloseDrawer(int gravity) => CloseDrawer(FindDrawer(gravity));
-
-        public void CloseDrawer(int gravity, bool animate) => CloseDrawer(gravity);
 
         public void CloseDrawer(View drawerView)
         {
@@ -87,11 +54,6 @@ namespace AndroidX.DrawerLayout.Widget
             {
                 return;
             }
-            foreach (IDrawerListener listener in _listeners.ToArray())
-            {
-                listener.OnDrawerSlide(drawerView, 0f);
-                listener.OnDrawerClosed(drawerView);
-            }
             DrawerClosed?.Invoke(this, new DrawerClosedEventArgs(drawerView));
         }
 
@@ -102,14 +64,6 @@ namespace AndroidX.DrawerLayout.Widget
                 CloseDrawer(drawer);
             }
         }
-
-        public bool IsDrawerOpen(int gravity) => Drawer(gravity) is View drawer && _open.Contains(drawer);
-
-        public bool IsDrawerOpen(View drawer) => _open.Contains(drawer);
-
-        public bool IsDrawerVisible(int gravity) => IsDrawerOpen(gravity);
-
-        public bool IsDrawerVisible(View drawer) => IsDrawerOpen(drawer);
 
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
 
@@ -147,25 +101,11 @@ namespace AndroidX.DrawerLayout.Widget
             return Drawer(gravity) ?? throw new Java.Lang.IllegalArgumentException($"No drawer view found with gravity {(Side(gravity) == 5 ? "RIGHT" : "LEFT")}");
         }
 
-        [Register("androidx/drawerlayout/widget/DrawerLayout$DrawerListener", "", "")]
-        public interface IDrawerListener : IJavaObject
-        {
-            void OnDrawerClosed(View drawerView);
-            void OnDrawerOpened(View drawerView);
-            void OnDrawerSlide(View drawerView, float slideOffset);
-            void OnDrawerStateChanged(int newState);
-        }
-
         [Register("androidx/drawerlayout/widget/DrawerLayout$LayoutParams", DoNotGenerateAcw = true)]
         public new class LayoutParams : MarginLayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height)
             {
-            }
-
-            public LayoutParams(int width, int height, int gravity) : base(width, height)
-            {
-                Gravity = gravity;
             }
 
             public LayoutParams(ViewGroup.LayoutParams source) : base(source)

@@ -13,9 +13,6 @@ namespace AndroidX.Fragment.App
     [Register("androidx/fragment/app/DialogFragment", DoNotGenerateAcw = true)]
     public class DialogFragment : Fragment
     {
-        public const int StyleNormal = 0;
-        public const int StyleNoTitle = 1;
-
         private bool _cancelable = true;
         private bool _dismissed;
         private bool _viewDestroyed;
@@ -30,7 +27,6 @@ namespace AndroidX.Fragment.App
 
         public Dialog Dialog { get; private set; }
         public bool ShowsDialog { get; set; } = true;
-        public int Theme { get; private set; }
 
         public bool Cancelable
         {
@@ -42,28 +38,15 @@ namespace AndroidX.Fragment.App
             }
         }
 
-        public void SetStyle(int style, int theme) => Theme = theme;
-
         public void Show(FragmentManager manager, string tag)
         {
             _dismissed = false;
             manager.BeginTransaction().Add(this, tag).Commit();
         }
 
-        public void ShowNow(FragmentManager manager, string tag) => Show(manager, tag);
-
-        public int Show(FragmentTransaction transaction, string tag)
-        {
-            _dismissed = false;
-            transaction.Add(this, tag);
-            return transaction.Commit();
-        }
-
         public virtual void Dismiss() => DismissInternal();
 
-        public virtual void DismissAllowingStateLoss() => DismissInternal();
-
-        public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(RequireContext(), Theme);
+        public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(RequireContext());
 
         public virtual void OnDismiss(IDialogInterface dialog)
         {

@@ -1,12 +1,7 @@
-// Stand-in for AndroidX's FragmentActivity (and FragmentContainerView): an activity whose fragments
-// follow its lifecycle, and whose back key pops the fragment back stack first.
-using System;
+// Stand-in for AndroidX's FragmentActivity: an activity whose fragments follow its lifecycle.
 using Android.App;
-using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Util;
-using Android.Widget;
 
 namespace AndroidX.Fragment.App
 {
@@ -19,19 +14,7 @@ namespace AndroidX.Fragment.App
         {
         }
 
-        protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public FragmentManager SupportFragmentManager => _fragmentManager ??= new FragmentManager(this);
-
-        public override void OnBackPressed()
-        {
-            if (!SupportFragmentManager.PopBackStackImmediate())
-            {
-                base.OnBackPressed();
-            }
-        }
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -67,22 +50,6 @@ namespace AndroidX.Fragment.App
         {
             base.OnDestroy();
             SupportFragmentManager.SetHostState(Fragment.Initializing);
-        }
-    }
-
-    [Register("androidx/fragment/app/FragmentContainerView", DoNotGenerateAcw = true)]
-    public class FragmentContainerView : FrameLayout
-    {
-        public FragmentContainerView(Context context) : base(context)
-        {
-        }
-
-        public FragmentContainerView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        protected FragmentContainerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
         }
     }
 }

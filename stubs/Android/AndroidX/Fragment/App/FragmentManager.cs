@@ -24,36 +24,16 @@ namespace AndroidX.Fragment.App
             _activity = activity;
         }
 
-        internal FragmentManager(Fragment parent)
-        {
-            Parent = parent;
-        }
-
-        internal Fragment Parent { get; }
         internal int HostState { get; private set; }
-        private FragmentActivity Activity => _activity ?? Parent.Activity;
 
-        public IList<Fragment> Fragments => _added.ToList();
         public int BackStackEntryCount => _backStack.Count;
         public bool IsDestroyed { get; private set; }
-        public bool IsStateSaved => false;
 
         public event EventHandler BackStackChanged;
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
         public IBackStackEntry GetBackStackEntryAt(int index) => _backStack[index];
-
-        public Fragment FindFragmentById(int id) => _added.LastOrDefault(f => f.ContainerId == id);
-
-        public Fragment FindFragmentByTag(string tag) => tag == null ? null : _added.LastOrDefault(f => f.Tag == tag);
-
-        // Commits run at once, so nothing is ever pending.
-        public bool ExecutePendingTransactions() => false;
-
-        public void PopBackStack() => PopBackStackImmediate();
-
-        public void PopBackStack(string name, int flags) => PopBackStackImmediate(name, flags);
 
         public bool PopBackStackImmediate() => PopBackStackImmediate(null, 0);
 
@@ -165,11 +145,9 @@ namespace AndroidX.Fragment.App
             while (fragment.State < target)
             {
                 StepUp(fragment);
-                fragment.ChildManagerIfAny?.SetHostState(fragment.State);
             }
             while (fragment.State > target)
             {
-                fragment.ChildManagerIfAny?.SetHostState(fragment.State - 1);
                 StepDown(fragment);
             }
         }
@@ -179,8 +157,8 @@ namespace AndroidX.Fragment.App
             switch (fragment.State)
             {
                 case Fragment.Initializing:
-                    fragment.Activity = Activity;
-                    fragment.OnAttach(Activity);
+                    fragment.Activity = _activity;
+                    fragment.OnAttach(_activity);
                     break;
                 case Fragment.Attached:
                     fragment.OnCreate(null);
@@ -229,8 +207,7 @@ namespace AndroidX.Fragment.App
             ViewGroup container = null;
             if (fragment.ContainerId != 0)
             {
-                View host = Parent != null ? Parent.View : Activity.Window.DecorView;
-                container = host?.FindViewById(fragment.ContainerId) as ViewGroup
+                container = _activity.Window.DecorView?.FindViewById(fragment.ContainerId) as ViewGroup
                     ?? throw new Java.Lang.IllegalArgumentException($"No view found for id 0x{fragment.ContainerId:x} for fragment {fragment}");
             }
             LayoutInflater inflater = fragment.OnGetLayoutInflater(null);
@@ -255,7 +232,6 @@ namespace AndroidX.Fragment.App
         [Register("androidx/fragment/app/FragmentManager$BackStackEntry", "", "")]
         public interface IBackStackEntry : IJavaObject
         {
-            int Id { get; }
             string Name { get; }
         }
     }
@@ -278,13 +254,8 @@ namespace AndroidX.Fragment.App
         internal bool AddedToBackStack { get; private set; }
 
         public FragmentTransaction Add(Fragment fragment, string tag) => Op("add", fragment, 0, tag);
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) => Op("add", fragment, containerViewId, null);
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => Op("add", fragment, containerViewId, tag);
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Op("replace", fragment, containerViewId, null);
         public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag) => Op("replace", fragment, containerViewId, tag);
         public FragmentTransaction Remove(Fragment fragment) => Op("remove", fragment, 0, null);
-        public FragmentTransaction Show(Fragment fragment) => Op("show", fragment, 0, null);
-        public FragmentTransaction Hide(Fragment fragment) => Op("hide", fragment, 0, null);
 
         public FragmentTransaction AddToBackStack(string name)
         {
@@ -292,11 +263,6 @@ namespace AndroidX.Fragment.App
             Name = name;
             return this;
         }
-
-        public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
-        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
-        public FragmentTransaction SetReorderingAllowed(bool reorderingAllowed) => this;
-        public FragmentTransaction SetTransition(int transit) => this;
 
         public int Commit()
         {
@@ -308,12 +274,6 @@ namespace AndroidX.Fragment.App
             Id = _manager.Commit(this);
             return Id;
         }
-
-        public int CommitAllowingStateLoss() => Commit();
-
-        public void CommitNow() => Commit();
-
-        public void CommitNowAllowingStateLoss() => Commit();
 
         internal void Run()
         {

@@ -1,5 +1,4 @@
 // Stand-in for Glide's com.bumptech.glide.module.AppGlideModule.
-using System;
 using Android.Runtime;
 
 namespace Bumptech.Glide.Module
@@ -7,8 +6,5 @@ namespace Bumptech.Glide.Module
     [Register("com/bumptech/glide/module/AppGlideModule", DoNotGenerateAcw = true)]
     public abstract class AppGlideModule : Java.Lang.Object
     {
-        protected AppGlideModule(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
     }
 }

@@ -1,6 +1,5 @@
-// Stand-in for Syncfusion's SfRangeSlider: a range (Start..End) within Minimum..Maximum, snapped to
-// the step or tick frequency as asked, with the look settings the app gives it.
-using System;
+// Stand-in for Syncfusion's SfRangeSlider: a view that holds the bounds, steps and look settings the
+// app gives it (nothing here moves its range).
 using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;
@@ -12,32 +11,21 @@ namespace Com.Syncfusion.Sfrangeslider
 {
     public enum SnapsTo
     {
-        None,
-        StepValues,
         Ticks
     }
 
     public enum ValuePlacement
     {
-        ValuePlacement_BottomRight,
-        ValuePlacement_TopLeft,
         ValuePlacement_OnThumb
     }
 
     public enum TickPlacement
     {
-        None,
-        BottomRight,
-        TopLeft,
-        Inline,
         Both
     }
 
     public enum ToolTipPlacement
     {
-        ToolTipPlacement_None,
-        ToolTipPlacement_BottomRight,
-        ToolTipPlacement_TopLeft,
         ToolTipPlacement_BothSides
     }
 
@@ -47,41 +35,14 @@ namespace Com.Syncfusion.Sfrangeslider
         public string Label { get; set; }
     }
 
-    public class RangeChangedEventArgs : EventArgs
-    {
-        public RangeChangedEventArgs(double start, double end)
-        {
-            Start = start;
-            End = end;
-        }
-
-        public double Start { get; }
-        public double End { get; }
-    }
-
     [Register("com/syncfusion/sfrangeslider/SfRangeSlider", DoNotGenerateAcw = true)]
     public class SfRangeSlider : View
     {
-        private double _start;
-        private double _end;
-
-        public SfRangeSlider(Context context) : this(context, null, 0, 0)
-        {
-        }
-
         public SfRangeSlider(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
         {
         }
 
-        public SfRangeSlider(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
-        {
-        }
-
         public SfRangeSlider(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
-        {
-        }
-
-        protected SfRangeSlider(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
@@ -103,42 +64,5 @@ namespace Com.Syncfusion.Sfrangeslider
         public Color TrackColor { get; set; }
         public Color TrackSelectionColor { get; set; }
         public Color KnobColor { get; set; }
-
-        public double Start
-        {
-            get => _start;
-            set => SetRange(value, Math.Max(value, _end));
-        }
-
-        public double End
-        {
-            get => _end;
-            set => SetRange(Math.Min(_start, value), value);
-        }
-
-        public event EventHandler<RangeChangedEventArgs> RangeChanged;
-
-        private void SetRange(double start, double end)
-        {
-            start = Snap(start);
-            end = Snap(end);
-            if (start == _start && end == _end)
-            {
-                return;
-            }
-            _start = start;
-            _end = end;
-            RangeChanged?.Invoke(this, new RangeChangedEventArgs(start, end));
-        }
-
-        private double Snap(double value)
-        {
-            double step = SnapsTo == SnapsTo.Ticks ? TickFrequency : SnapsTo == SnapsTo.StepValues ? StepFrequency : 0;
-            if (step > 0)
-            {
-                value = Minimum + Math.Round((value - Minimum) / step) * step;
-            }
-            return Math.Clamp(value, Minimum, Math.Max(Minimum, Maximum));
-        }
     }
 }

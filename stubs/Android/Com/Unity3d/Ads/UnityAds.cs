@@ -17,14 +17,7 @@ namespace Com.Unity3d.Ads
 
         public static bool IsInitialized { get; private set; }
 
-        public static void Initialize(Context context, string gameId) => Initialize(context, gameId, false, null);
-
         public static void Initialize(Context context, string gameId, bool testMode) => Initialize(context, gameId, testMode, null);
-
-        public static void Initialize(Context context, string gameId, IUnityAdsInitializationListener initializationListener)
-        {
-            Initialize(context, gameId, false, initializationListener);
-        }
 
         public static void Initialize(Context context, string gameId, bool testMode, IUnityAdsInitializationListener initializationListener)
         {
@@ -34,8 +27,6 @@ namespace Com.Unity3d.Ads
                 new Handler(Looper.MainLooper).Post(initializationListener.OnInitializationComplete);
             }
         }
-
-        public static void Show(Activity activity, string placementId) => Show(activity, placementId, null);
 
         public static void Show(Activity activity, string placementId, IUnityAdsShowListener showListener)
         {
@@ -58,7 +49,6 @@ namespace Com.Unity3d.Ads
             }
 
             public static UnityAdsShowCompletionState Completed { get; } = new UnityAdsShowCompletionState("COMPLETED");
-            public static UnityAdsShowCompletionState Skipped { get; } = new UnityAdsShowCompletionState("SKIPPED");
 
             public string Name { get; }
 
@@ -74,22 +64,10 @@ namespace Com.Unity3d.Ads
             }
 
             public static UnityAdsShowError NotInitialized { get; } = new UnityAdsShowError("NOT_INITIALIZED");
-            public static UnityAdsShowError NotReady { get; } = new UnityAdsShowError("NOT_READY");
-            public static UnityAdsShowError InternalError { get; } = new UnityAdsShowError("INTERNAL_ERROR");
 
             public string Name { get; }
 
             public override string ToString() => Name;
-        }
-
-        [Register("com/unity3d/ads/UnityAds$UnityAdsInitializationError", DoNotGenerateAcw = true)]
-        public sealed class UnityAdsInitializationError : Java.Lang.Enum
-        {
-            private UnityAdsInitializationError() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-            {
-            }
-
-            public static UnityAdsInitializationError InternalError { get; } = new UnityAdsInitializationError();
         }
     }
 
@@ -106,6 +84,5 @@ namespace Com.Unity3d.Ads
     public interface IUnityAdsInitializationListener : IJavaObject
     {
         void OnInitializationComplete();
-        void OnInitializationFailed(UnityAds.UnityAdsInitializationError error, string message);
     }
 }

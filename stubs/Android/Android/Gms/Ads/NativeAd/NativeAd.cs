@@ -21,10 +21,6 @@ namespace Android.Gms.Ads.NativeAd
         public abstract Image Icon { get; }
         public abstract Java.Lang.Double StarRating { get; }
 
-        public virtual void Destroy()
-        {
-        }
-
         [Register("com/google/android/gms/ads/nativead/NativeAd$Image", DoNotGenerateAcw = true)]
         public abstract class Image : Java.Lang.Object
         {
@@ -57,10 +53,6 @@ namespace Android.Gms.Ads.NativeAd
         {
         }
 
-        public NativeAdView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
         public MediaView MediaView { get; set; }
         public Views.View HeadlineView { get; set; }
         public Views.View BodyView { get; set; }
@@ -77,17 +69,11 @@ namespace Android.Gms.Ads.NativeAd
             NativeAd = ad;
             Console.WriteLine($"[ad] native ad shown: {ad.Headline}");
         }
-
-        public void Destroy() => NativeAd = null;
     }
 
     [Register("com/google/android/gms/ads/nativead/MediaView", DoNotGenerateAcw = true)]
     public sealed class MediaView : FrameLayout
     {
-        public MediaView(Context context) : base(context)
-        {
-        }
-
         public MediaView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }

@@ -24,12 +24,6 @@ namespace Com.Unity3d.Services.Banners
     [Register("com/unity3d/services/banners/BannerErrorInfo", DoNotGenerateAcw = true)]
     public class BannerErrorInfo : Java.Lang.Object
     {
-        public BannerErrorInfo(string errorMessage)
-        {
-            ErrorMessage = errorMessage;
-        }
-
-        public string ErrorMessage { get; }
     }
 
     [Register("com/unity3d/services/banners/BannerView", DoNotGenerateAcw = true)]
@@ -39,10 +33,6 @@ namespace Com.Unity3d.Services.Banners
         {
             PlacementId = placementId;
             Size = size;
-        }
-
-        protected BannerView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
         }
 
         public string PlacementId { get; }
@@ -59,8 +49,6 @@ namespace Com.Unity3d.Services.Banners
                 Listener?.OnBannerLoaded(this);
             });
         }
-
-        public void Destroy() => Listener = null;
 
         [Register("com/unity3d/services/banners/BannerView$IListener", "", "")]
         public interface IListener : IJavaObject

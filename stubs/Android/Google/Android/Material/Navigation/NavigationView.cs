@@ -18,15 +18,7 @@ namespace Google.Android.Material.Navigation
         private global::Android.Views.Menu _menu;
         private IOnNavigationItemSelectedListener _listener;
 
-        public NavigationView(Context context) : this(context, null, 0, 0)
-        {
-        }
-
         public NavigationView(Context context, IAttributeSet attrs) : this(context, attrs, 0, 0)
-        {
-        }
-
-        public NavigationView(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs, defStyleAttr, 0)
         {
         }
 
@@ -35,12 +27,7 @@ namespace Google.Android.Material.Navigation
             Read(attrs);
         }
 
-        protected NavigationView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
         public IMenu Menu => _menu ??= new global::Android.Views.Menu(Context, OnItemSelected);
-        public int HeaderCount => _headers.Count;
         public IMenuItem CheckedItem { get; private set; }
 
         public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected;
@@ -58,26 +45,6 @@ namespace Google.Android.Material.Navigation
         {
             AddView(view, _headers.Count);
             _headers.Add(view);
-        }
-
-        public void RemoveHeaderView(View view)
-        {
-            if (_headers.Remove(view))
-            {
-                RemoveView(view);
-            }
-        }
-
-        public View GetHeaderView(int index) => index >= 0 && index < _headers.Count ? _headers[index] : null;
-
-        public void SetCheckedItem(int id)
-        {
-            IMenuItem item = Menu.FindItem(id);
-            if (item != null)
-            {
-                item.SetCheckable(true).SetChecked(true);
-                CheckedItem = item;
-            }
         }
 
         public void SetNavigationItemSelectedListener(IOnNavigationItemSelectedListener listener) => _listener = listener;

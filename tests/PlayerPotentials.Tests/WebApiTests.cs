@@ -173,6 +173,17 @@ namespace PlayerPotentials.Tests
         }
 
         [Fact]
+        public async Task AServerErrorLeavesTheDatabaseScreenOpenWithNoFiles()
+        {
+            using var server = StartServer(Path.Combine(Home, "no such folder"));
+            StartApp();
+            var screen = await OpenDatabaseScreen();
+
+            Assert.False(screen.IsConnectionErrorOccurred);
+            Assert.Empty(screen.Items);
+        }
+
+        [Fact]
         public async Task ACampaignShowsOnTheMainScreenItsActionOpensItsLinkAndItIsNotShownAgain()
         {
             var link = $"https://example.com/{Guid.NewGuid():N}";

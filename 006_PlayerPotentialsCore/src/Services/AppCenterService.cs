@@ -185,7 +185,7 @@ namespace PlayerPotentials.Core.Services
         {
             var properties = new Dictionary<string, string>
             {
-                { "DbFileRestRequestError", error.ToString() }
+                { "DbFileRestRequestError", error?.ToString() }
             };
             Analytics.TrackEvent("Db files GET request failed", properties);
         }

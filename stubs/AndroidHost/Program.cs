@@ -17,6 +17,7 @@ namespace AndroidHost
         {
             var input = new ConsoleInput(Console.In);
             Console.SetIn(input);
+            SynchronizationContext.SetSynchronizationContext(new MainThread());
             Phone.Start("PlayerPotentials.Droid");
             var screen = new Screen(input);
             screen.Settle();
@@ -64,6 +65,23 @@ namespace AndroidHost
             var launcher = types.Single(t => t.GetCustomAttributes(typeof(ActivityAttribute), false)
                 .Cast<ActivityAttribute>().Any(a => a.MainLauncher));
             Application.Context.StartActivity(new Intent(Application.Context, launcher));
+        }
+    }
+
+    /// <summary>
+    /// The phone's main thread: what the app posts to it (progress reports, continuations) runs one
+    /// at a time, in the order posted.
+    /// </summary>
+    public class MainThread : SynchronizationContext
+    {
+        private readonly object _lock = new object();
+
+        public override void Post(SendOrPostCallback callback, object state)
+        {
+            lock (_lock)
+            {
+                callback(state);
+            }
         }
     }
 

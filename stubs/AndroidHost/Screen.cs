@@ -194,8 +194,9 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Waits until the app has finished what the action started: the screen stops changing and
-        /// no dialog is waiting for its answer.
+        /// Waits until the app has finished what the action started: the screen stops changing, no
+        /// work runs in the background (a search, a navigation) and no dialog is waiting for its
+        /// answer.
         /// </summary>
         public void Settle()
         {
@@ -205,7 +206,14 @@ namespace AndroidHost
             while (DateTime.UtcNow < deadline)
             {
                 Thread.Sleep(50);
+                // A dialog waiting for its answer takes the next line.
                 if (_input.DialogWaiting)
+                {
+                    return;
+                }
+                ThreadPool.GetAvailableThreads(out var idleWorkers, out _);
+                ThreadPool.GetMaxThreads(out var workers, out _);
+                if (idleWorkers < workers)
                 {
                     stableSince = DateTime.UtcNow;
                     continue;

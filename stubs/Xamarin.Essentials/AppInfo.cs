@@ -1,11 +1,11 @@
-// Stand-in for Xamarin.Essentials' AppInfo: read from the app's entry assembly.
+// Stand-in for Xamarin.Essentials' AppInfo: read from the app's assembly (its Application class's).
 using System.Reflection;
 
 namespace Xamarin.Essentials
 {
     public static class AppInfo
     {
-        private static Assembly App => Assembly.GetEntryAssembly() ?? typeof(AppInfo).Assembly;
+        private static Assembly App => Android.App.Application.Context.GetType().Assembly;
 
         public static string Name =>
             App.GetCustomAttribute<AssemblyProductAttribute>()?.Product

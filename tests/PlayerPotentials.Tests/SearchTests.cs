@@ -131,6 +131,18 @@ namespace PlayerPotentials.Tests
         }
 
         [Fact]
+        public void OnAFreshStartTheFirstCriteriaApplyIsKept()
+        {
+            var main = StartOnMainScreen();
+            var nationalities = OpenCriteria<GenericCriteriaViewModel>(main, CriteriaType.Nationality);
+            nationalities.ItemClickCommand.Execute(nationalities.Items.Single(i => i.ItemName == "Germany"));
+            nationalities.ApplyCommand.Execute(null);
+
+            Assert.Equal("1 selected", main.NationalityText);
+            Assert.Equal(new[] { "T. Müller-Brandt", "N. Fischer", "F. Schäfer" }, Names(Search(main)));
+        }
+
+        [Fact]
         public void TheRangeScreensNarrowTheSearchInEachUnitAndCurrency()
         {
             var main = StartOnMainScreen();

@@ -62,10 +62,9 @@ namespace PlayerPotentials.Core.Services
 
         public Query GetQuery()
         {
-            // Always reloads from the configuration and overwrites the cached query.
+            // Always reloads from the configuration; defaults built here become the saved query.
             _currentQuery = _configurationService.SavedQuery;
-            // Defaults built here are cached but not saved.
-            return _currentQuery ?? (_currentQuery = GetQueryDefaults());
+            return _currentQuery ?? (_currentQuery = _configurationService.SavedQuery = GetQueryDefaults());
         }
 
         /// <summary>

@@ -1,13 +1,15 @@
 // Stand-in for the phone: it creates the app's [Application] class and launches its MainLauncher
 // activity as Android would, then acts as the screen: it prints the top screen (its view model) and
 // reads the user's actions from standard input, one a line:
-//   show [<Path>] | tap <[Row.]Command> [argument] | set <Property.Path> <value> | back | use <ViewModelTypeName> | quit
+//   show [<Path>] | tap <[Row.]Command> [argument] | set <Property.Path> <value> | back | home | use <ViewModelTypeName> | quit
 using System;
 using System.Linq;
 using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
+using MvvmCross;
+using MvvmCross.Platforms.Android;
 
 namespace AndroidHost
 {
@@ -65,6 +67,19 @@ namespace AndroidHost
             var launcher = types.Single(t => t.GetCustomAttributes(typeof(ActivityAttribute), false)
                 .Cast<ActivityAttribute>().Any(a => a.MainLauncher));
             Application.Context.StartActivity(new Intent(Application.Context, launcher));
+        }
+
+        /// <summary>
+        /// Home pressed, then the app opened again: the shown activity is paused and stopped, then
+        /// restarted and resumed.
+        /// </summary>
+        public static void Home()
+        {
+            var activity = Mvx.IoCProvider.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
+            activity.PerformPause();
+            activity.PerformStop();
+            activity.PerformRestart();
+            activity.PerformResume();
         }
     }
 

@@ -83,6 +83,9 @@ namespace AndroidHost
                 case "back":
                     Mvx.IoCProvider.Resolve<IMvxNavigationService>().Close(Current).Wait();
                     break;
+                case "home":
+                    Phone.Home();
+                    break;
                 case "use":
                     _current = Presenter.Shown.LastOrDefault(v => v.GetType().Name == rest)
                                ?? throw new InvalidOperationException($"no shown screen {rest}");

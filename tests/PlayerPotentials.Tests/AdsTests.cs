@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Android.Views;
 using Android.Widget;
+using AndroidHost;
 using MvvmCross;
 using MvvmCross.Commands;
 using PlayerPotentials.Core.Contracts.Services;
@@ -43,12 +44,23 @@ namespace PlayerPotentials.Tests
                 await Shown<MenuViewModel>().ShowSettingsCommand.ExecuteAsync();
                 Assert.IsType<SettingsFragmentViewModel>(Top);
                 Assert.False(BannerShown);
+                Phone.Home();
                 Assert.DoesNotContain("[ad]", output.ToString());
             }
             finally
             {
                 billing.Clear();
             }
+        }
+
+        [Fact]
+        public void LeavingTheAppAndComingBackShowsTheAppOpenAdOnce()
+        {
+            StartApp();
+            var output = CaptureOutput();
+            Phone.Home();
+            Assert.Single(Regex.Matches(output.ToString(), @"\[ad\]"));
+            Assert.Contains("[ad] app open ad shown", output.ToString());
         }
 
         [Fact]

@@ -39,12 +39,12 @@ namespace Mivero.Glide.AppModuleInjector
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("de/mivero/glide/appmoduleinjector/GlideAppModuleInjector", typeof (GlideAppModuleInjector));
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='de.mivero.glide.appmoduleinjector']/class[@name='GlideAppModuleInjector']/method[@name='inject' and count(parameter)=1 and parameter[1][@type='com.bumptech.glide.module.AppGlideModule']]"
-		[Register ("Inject", "(Lcom/bumptech/glide/module/AppGlideModule;)Z", "")]
+		[Register ("inject", "(Lcom/bumptech/glide/module/AppGlideModule;)Z", "")]
 		public static unsafe bool Inject (global::Bumptech.Glide.Module.AppGlideModule module)
 		{
 			// The key must match the Java name and JNI signature exactly, or the static method
 			// lookup fails.
-			const string __id = "Inject.(Lcom/bumptech/glide/module/AppGlideModule;)Z";
+			const string __id = "inject.(Lcom/bumptech/glide/module/AppGlideModule;)Z";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null module is passed to Java as a null reference rather than throwing here.

@@ -9,7 +9,7 @@ namespace PlayerPotentials.Core.Extensions
     /// Extension filters that narrow a player query by the ranges held in a Query; every filter is
     /// combined with AND.
     /// </summary>
-    public static class PlayerQueryExtension
+    public static partial class PlayerQueryExtension
     {
         /// <summary>
         /// Builds the query without running it, so the captured query object is read when the

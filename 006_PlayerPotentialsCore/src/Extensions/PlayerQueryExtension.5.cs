@@ -6,7 +6,7 @@ using PlayerPotentials.Core.Models;
 
 namespace PlayerPotentials.Core.Extensions
 {
-    public static class PlayerQueryExtension
+    public static partial class PlayerQueryExtension
     {
         /// <summary>
         /// Each chosen skill adds its own Where, so the filters are ANDed: a player must fall

@@ -23,36 +23,38 @@ namespace PlayerPotentials.Core.Services
 
         public bool TableIntegrityCheck(string dbFilePath)
         {
-            var dbContext = new PlayerDbContext(dbFilePath);
-            var tableNames = GetTables(dbContext);
-
-            foreach (var tableName in tableNames)
+            using (var dbContext = new PlayerDbContext(dbFilePath))
             {
-                using (var command = dbContext.Database.GetDbConnection().CreateCommand())
+                var tableNames = GetTables(dbContext);
+
+                foreach (var tableName in tableNames)
                 {
-                    command.CommandText = "SELECT name from sqlite_master WHERE name = @name";
-                    var parameter = command.CreateParameter();
-                    parameter.ParameterName = "@name";
-                    parameter.Value = (object)tableName ?? DBNull.Value;
-                    command.Parameters.Add(parameter);
-
-                    dbContext.Database.OpenConnection();
-
-                    using (var result = command.ExecuteReader())
+                    using (var command = dbContext.Database.GetDbConnection().CreateCommand())
                     {
-                        if (!result.HasRows)
-                        {
-                            _appCenterService.TrackDbTableIntegrityFailure(Path.GetFileName(dbFilePath), command.CommandText);
-                            return false;
-                        }
+                        command.CommandText = "SELECT name from sqlite_master WHERE name = @name";
+                        var parameter = command.CreateParameter();
+                        parameter.ParameterName = "@name";
+                        parameter.Value = (object)tableName ?? DBNull.Value;
+                        command.Parameters.Add(parameter);
 
-                        while (result.Read())
-                        {
-                            var newTableName = result.GetString(0);
+                        dbContext.Database.OpenConnection();
 
-                            if (newTableName != tableName)
+                        using (var result = command.ExecuteReader())
+                        {
+                            if (!result.HasRows)
                             {
+                                _appCenterService.TrackDbTableIntegrityFailure(Path.GetFileName(dbFilePath), command.CommandText);
                                 return false;
+                            }
+
+                            while (result.Read())
+                            {
+                                var newTableName = result.GetString(0);
+
+                                if (newTableName != tableName)
+                                {
+                                    return false;
+                                }
                             }
                         }
                     }

@@ -67,11 +67,16 @@ namespace PlayerPotentials.Core.Services
                 {
                     // A file that fails a check is deleted. It is recopied from assets only when
                     // it is the newest local file or when DeviceInfo.Version.Build is below 30;
-                    // otherwise the context opens a path with no file.
+                    // otherwise the newest remaining database is opened, as when no name is saved.
                     _fileService.DeleteFile(dbPath);
                     var latestDbFile = _localDbSelectorService.GetLatestLocalDatabasePath();
                     if (dbPath == latestDbFile || DeviceInfo.Version.Build < 30)
                         _databaseCopierService.CopyDatabaseFromAssetFolder(dbFileName, dbPath);
+                    else
+                    {
+                        _configurationService.CurrentDbFileName = null;
+                        return CreateContext();
+                    }
                 }
 
                 // Saving the name makes later calls open the same file without picking the newest

@@ -310,7 +310,13 @@ namespace PlayerPotentials.Core.ViewModels
 
             private void OnDeleteCommand()
             {
-                _fileService.DeleteFile(FileInfo.Path);
+                var filePath = _fileService.GetFilePath(FileInfo.LocalFileName);
+                if (string.IsNullOrWhiteSpace(filePath))
+                    return;
+                _fileService.DeleteFile(filePath);
+                FileInfo.IsDownloaded = false;
+                Progress = 0;
+                RaisePropertyChanged(() => FileInfo);
             }
 
             private ObtelinFile _fileInfo;

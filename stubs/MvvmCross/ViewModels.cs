@@ -38,6 +38,9 @@ namespace MvvmCross.ViewModels
         public virtual Task RaiseAllPropertiesChanged() =>
             RaisePropertyChanged(new PropertyChangedEventArgs(string.Empty));
 
+        /// <summary>Runs the action at once on the calling thread, as the changes are raised here.</summary>
+        protected void InvokeOnMainThread(Action action) => action();
+
         /// <summary>Stores the value and raises the change; an equal value changes nothing.</summary>
         protected virtual bool SetProperty<T>(ref T storage, T value, [CallerMemberName] string propertyName = null)
         {

@@ -692,6 +692,7 @@ namespace PlayerPotentials.Core.ViewModels.Main
         }
 
         private MvxCommand<string> _searchBoxTextChangedCommand;
+        private int _searchBoxVersion;
 
         public MvxCommand<string> SearchBoxTextChangedCommand => _searchBoxTextChangedCommand ?? (_searchBoxTextChangedCommand = new MvxCommand<string>(OnSearchBoxTextChangedCommand));
 
@@ -699,6 +700,7 @@ namespace PlayerPotentials.Core.ViewModels.Main
         {
             // Text shorter than three characters gives an empty list, not null. For example, "Me"
             // clears the results and "Mes" runs the name lookup.
+            var version = ++_searchBoxVersion;
             if (string.IsNullOrEmpty(searchQuery) || searchQuery.Length < 3)
             {
                 FilteredPlayers = new ObservableCollection<PlayerSummaryDto>();
@@ -706,12 +708,19 @@ namespace PlayerPotentials.Core.ViewModels.Main
             }
 
             // Tracking and the name lookup run on a pool thread. Nothing waits for the task, and
-            // FilteredPlayers is replaced whenever it finishes.
+            // FilteredPlayers is replaced on the main thread only if no newer text has arrived.
             Task.Factory.StartNew(() =>
             {
                 _appCenterService.TrackQuickSearch(searchQuery);
 
-                return FilteredPlayers = _playerDataService.GetPlayerSummaryListByNameLike(searchQuery).ToObservableCollection();
+                var players = _playerDataService.GetPlayerSummaryListByNameLike(searchQuery).ToObservableCollection();
+                InvokeOnMainThread(() =>
+                {
+                    if (version == _searchBoxVersion)
+                    {
+                        FilteredPlayers = players;
+                    }
+                });
             });
         }
 

@@ -99,6 +99,17 @@ namespace PlayerPotentials.Core.Models
         }
 
         /// <summary>
+        /// A new range with the same bounds in the same order and the same data type, and no
+        /// listeners.
+        /// </summary>
+        public Range<T> Copy()
+        {
+            var copy = (Range<T>) MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
+        }
+
+        /// <summary>
         /// This is used to make sure min is never higher than max for the same range
         /// </summary>
         public void SwitchMinMaxIfNeeded()

@@ -136,9 +136,9 @@ namespace PlayerPotentials.Core.ViewModels
                 if (i.query.GetValue(_queryService.GetQuery().MarketValuesQuery) is IRangeQuery<IComparable> lastRangeQuery
                     && lastRangeQuery.Range != null)
                 {
-                    // The stored Range instance is shared with this screen, so later edits here
-                    // reach the stored query even without Apply.
-                    currentRangeQuery.Range = lastRangeQuery.Range;
+                    // A copy of the stored Range is taken, so edits here reach the stored query
+                    // only on Apply.
+                    currentRangeQuery.Range = lastRangeQuery.Range.Copy();
                 }
             }
         }

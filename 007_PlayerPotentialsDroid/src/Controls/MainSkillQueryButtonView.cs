@@ -77,8 +77,7 @@ namespace PlayerPotentials.Droid.Controls
 
         private void SetMin(IComparable minValue)
         {
-            // Also copies the value into the hint so the default shows when the field is cleared;
-            // a null value throws here.
+            // Also copies the value into the hint so the default shows when the field is cleared.
             EditTextAttributeMin.Text = minValue.ToString();
             EditTextAttributeMin.Hint = EditTextAttributeMin.Text;
         }
@@ -134,10 +133,9 @@ namespace PlayerPotentials.Droid.Controls
                 //Set length filters
                 case DataType.Int:
                 case DataType.Decimal:
-                    // Decimal ranges still take their length from actualMax as int, so a
-                    // fractional max throws here.
-                    EditTextAttributeMin.SetFilters(new IInputFilter[] {new InputFilterLengthFilter(GetCharactersLengthIncludingThousandSeparators(Convert.ToInt32(actualMax)))});
-                    EditTextAttributeMax.SetFilters(new IInputFilter[] {new InputFilterLengthFilter(GetCharactersLengthIncludingThousandSeparators(Convert.ToInt32(actualMax)))});
+                    // Decimal ranges still take their length from the whole part of actualMax.
+                    EditTextAttributeMin.SetFilters(new IInputFilter[] {new InputFilterLengthFilter(GetCharactersLengthIncludingThousandSeparators((int) Convert.ToDecimal(actualMax)))});
+                    EditTextAttributeMax.SetFilters(new IInputFilter[] {new InputFilterLengthFilter(GetCharactersLengthIncludingThousandSeparators((int) Convert.ToDecimal(actualMax)))});
                     break;
                 case DataType.String:
                     // String fields are capped at 5 characters.
@@ -158,8 +156,8 @@ namespace PlayerPotentials.Droid.Controls
             EditTextAttributeMax.LayoutParameters = layoutParams;
 
             SetTitle(title);
-            SetMin(min);
-            SetMax(max);
+            SetMin(min ?? string.Empty);
+            SetMax(max ?? string.Empty);
             
             // Releases the TypedArray only after every attribute has been read.
             attributes.Recycle();

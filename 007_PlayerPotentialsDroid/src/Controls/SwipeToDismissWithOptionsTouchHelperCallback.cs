@@ -84,6 +84,7 @@ namespace PlayerPotentials.Droid.Controls
             }
 
             _buttonsBuffer.Clear();
+            _gestureDetector = new GestureDetector(_context, new MyGestureListener(_buttons));
             // With 2 buttons the value is 0.5 * 2 * 250 = 250.
             _swipeThreshold = 0.5f * _buttons.Count * ButtonWidth;
             RecoverSwipedItem();
@@ -129,11 +130,14 @@ namespace PlayerPotentials.Droid.Controls
                     {
                         InstantiateUnderlayButtonImpl(viewHolder, buffer);
 
-                        // The listener gets the list just built, so taps go to the buttons of the
-                        // row drawn last.
-                        _gestureDetector =
-                            new GestureDetector(_context,
-                                new MyGestureListener(_buttons));
+                        // The listener gets the list just built only for the open row, so taps go
+                        // to the buttons of that row.
+                        if (pos == _swipedPos)
+                        {
+                            _gestureDetector =
+                                new GestureDetector(_context,
+                                    new MyGestureListener(_buttons));
+                        }
 
                         _buttonsBuffer.Add(pos, buffer);
                     }
@@ -227,7 +231,14 @@ namespace PlayerPotentials.Droid.Controls
 
             var swipedViewHolder = _recyclerView.FindViewHolderForAdapterPosition(_swipedPos);
             // FindViewHolderForAdapterPosition returns null for a row that is not laid out, and
-            // this line then throws.
+            // the row is then closed.
+            if (swipedViewHolder == null)
+            {
+                _recoverQueue.Enqueue(_swipedPos);
+                _swipedPos = -1;
+                RecoverSwipedItem();
+                return false;
+            }
             var swipedItem = swipedViewHolder.ItemView;
             var rect = new Rect();
 
@@ -305,6 +316,13 @@ namespace PlayerPotentials.Droid.Controls
             var point = new Point((int) e.RawX, (int) e.RawY);
 
             var swipedViewHolder = _recyclerView.FindViewHolderForAdapterPosition(_swipedPos);
+            if (swipedViewHolder == null)
+            {
+                _recoverQueue.Enqueue(_swipedPos);
+                _swipedPos = -1;
+                RecoverSwipedItem();
+                return false;
+            }
             var swipedItem = swipedViewHolder.ItemView;
             var rect = new Rect();
 

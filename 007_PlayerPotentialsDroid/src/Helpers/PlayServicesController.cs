@@ -73,9 +73,9 @@ namespace PlayerPotentials.Droid.Helpers
             }
 
             _onConnected = onComplete;
-            // Only the first call starts connecting; later calls just replace the pending
-            // callback, which the connection callbacks or OnResultReceived then complete.
-            if (_firstOpen)
+            // Later calls replace the pending callback and start connecting again unless an
+            // attempt is in progress; the connection callbacks or OnResultReceived then complete it.
+            if (_firstOpen || !_googleApiClient.IsConnecting)
             {
                 _googleApiClient.Connect();
                 _firstOpen = false;
@@ -115,8 +115,8 @@ namespace PlayerPotentials.Droid.Helpers
             var leaderboardEvent = await GamesClass.Leaderboards.LoadCurrentPlayerLeaderboardScoreAsync(_googleApiClient,
                 leaderboardId, TIME_SPAN_ALL_TIME, COLLECTION_PUBLIC);
 
-            // Throws if the player has no score on this leaderboard, since Score is then null.
-            return leaderboardEvent.Score.RawScore;
+            // Returns 0 if the player has no score on this leaderboard, since Score is then null.
+            return leaderboardEvent.Score?.RawScore ?? 0;
         }
 
         /// <summary>

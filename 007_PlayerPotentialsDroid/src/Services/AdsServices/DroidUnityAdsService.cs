@@ -95,6 +95,7 @@ namespace PlayerPotentials.Droid.Services.AdsServices
                 _interstitialListener.OnAdFailed = () =>
                 {
                     _adsCycleService.RevertInterstitialAdsCounter();
+                    noAdsShown?.Invoke();
                 };
 
                 // Fire-and-forget: the returned task completes before the ad is shown or
@@ -113,7 +114,7 @@ namespace PlayerPotentials.Droid.Services.AdsServices
 
             if (adContainer == null) return;
 
-            for (int i = 0; i < adContainer.ChildCount; i++)
+            for (int i = adContainer.ChildCount - 1; i >= 0; i--)
             {
                 var child = adContainer.GetChildAt(i);
                 if (child is BannerView)

@@ -139,7 +139,7 @@ namespace PlayerPotentials.Droid.Services
         {
             var builder = new AdRequest.Builder();
 
-            if (_settingsService.Settings.ShowPersonalizedAds)
+            if (!_settingsService.Settings.ShowPersonalizedAds)
             {
                 var extras = new Bundle();
                 extras.PutString("npa", "1");
@@ -308,12 +308,12 @@ namespace PlayerPotentials.Droid.Services
         }
 
         /// <summary>
-        /// True when the list is empty, or when it holds ads and the newest is under 60 seconds
-        /// old. For example, one ad loaded 90 seconds ago gives false.
+        /// True when the list is empty, or when it holds ads and the newest is at least 60 seconds
+        /// old. For example, one ad loaded 90 seconds ago gives true.
         /// </summary>
         public bool CanLoadNativeAd()
         {
-            return (LastNativeAdLoadTime.AddSeconds(AdValidityTimeInSeconds) > DateTime.Now &&
+            return (LastNativeAdLoadTime.AddSeconds(AdValidityTimeInSeconds) < DateTime.Now &&
                     NativeAds.Any()) || NativeAds.Count == 0;
         }
 
@@ -768,7 +768,7 @@ namespace PlayerPotentials.Droid.Services
                 _manager.IsShowingAd = false;
                 _onShowAdCompleteListener?.Invoke();
                 _manager.LoadAd(CrossCurrentActivity.Current.Activity);
-                // The banner flag is cleared only on dismissal.
+                // The banner flag is cleared on dismissal or a failed show.
                 IoCProvider.Resolve<IAdsService>().IsBannerAddClosedForAppOpenAd = false;
             }
 
@@ -780,6 +780,7 @@ namespace PlayerPotentials.Droid.Services
                 _manager.IsShowingAd = false;
                 _onShowAdCompleteListener?.Invoke();
                 _manager.LoadAd(CrossCurrentActivity.Current.Activity);
+                IoCProvider.Resolve<IAdsService>().IsBannerAddClosedForAppOpenAd = false;
             }
 
             public override void OnAdShowedFullScreenContent()

@@ -66,11 +66,11 @@ namespace PlayerPotentials.Droid.Services
 
                 AdRequest.Builder adRequestBuilder = new AdRequest.Builder();
 
-                if (_settingsService.Settings.ShowPersonalizedAds)
+                if (!_settingsService.Settings.ShowPersonalizedAds)
                 {
                     Bundle extras = new Bundle();
                     // Sends "npa"="1", which asks AdMob for non-personalized ads, when
-                    // ShowPersonalizedAds is true.
+                    // ShowPersonalizedAds is false.
                     extras.PutString("npa", "1"); //non-personalized ads
                     adRequestBuilder.AddNetworkExtrasBundle(Java.Lang.Class.FromType(typeof(Google.Ads.Mediation.Admob.AdMobAdapter)), extras);                  
                 }
@@ -91,7 +91,7 @@ namespace PlayerPotentials.Droid.Services
             {
                 AdRequest.Builder adRequestBuilder = new AdRequest.Builder();
 
-                if (_settingsService.Settings.ShowPersonalizedAds)
+                if (!_settingsService.Settings.ShowPersonalizedAds)
                 {
                     Bundle extras = new Bundle();
                     extras.PutString("npa", "1"); //non-personalized ads
@@ -144,7 +144,7 @@ namespace PlayerPotentials.Droid.Services
             if (_configurationService.IsProModeActive || _configurationService.IsRemoveAdsActive)
             {
                 // Only removes banners once Pro or remove-ads is active.
-                for (int i = 0; i < layout.ChildCount; i++)
+                for (int i = layout.ChildCount - 1; i >= 0; i--)
                 {
                     var view = layout.GetChildAt(i);
 

@@ -68,10 +68,14 @@ namespace PlayerPotentials.Droid.Services
                     string lastDbLocalPath = _localDbSelectorService.GetLatestLocalDatabasePath();
 
                     // Restores from assets only when the deleted file would still be the latest;
-                    // otherwise the path now points at a missing file.
+                    // otherwise the remaining latest database is used.
                     if (dbFilePath == lastDbLocalPath)
                     {
                         _localDbSelectorService.CopyDatabaseFromAssetFolder(dbFileName, dbFilePath); //Restoring database                
+                    }
+                    else
+                    {
+                        dbFilePath = lastDbLocalPath;
                     }
                 }
 

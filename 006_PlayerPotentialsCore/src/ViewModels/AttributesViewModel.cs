@@ -128,7 +128,7 @@ namespace PlayerPotentials.Core.ViewModels
                                 source
                                 && source.Range != null)
                             {
-                                target.Range = source.Range;
+                                target.Range = source.Range.Copy();
                             }
                         }
 
@@ -137,7 +137,7 @@ namespace PlayerPotentials.Core.ViewModels
                             if (property.GetValue(_queryService.GetQuery().AttributesQuery) is IRangeQuery<int> source
                                 && source.Range != null)
                             {
-                                targetInt.Range = source.Range;
+                                targetInt.Range = source.Range.Copy();
                             }
                         }
 
@@ -146,7 +146,7 @@ namespace PlayerPotentials.Core.ViewModels
                             if (property.GetValue(_queryService.GetQuery().AttributesQuery) is IRangeQuery<decimal>
                                 source && source.Range != null)
                             {
-                                targetDecimal.Range = source.Range;
+                                targetDecimal.Range = source.Range.Copy();
                             }
                         }
                     }

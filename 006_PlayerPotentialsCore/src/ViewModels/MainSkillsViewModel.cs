@@ -136,9 +136,9 @@ namespace PlayerPotentials.Core.ViewModels
                 if (i.query.GetValue(_queryService.GetQuery().MainSkillQuery) is IRangeQuery<IComparable> lastRangeQuery
                     && lastRangeQuery.Range != null)
                 {
-                    // The Range object itself is assigned, not its values, so edits made here also
-                    // change the stored query before Apply.
-                    currentRangeQuery.Range = lastRangeQuery.Range;
+                    // A copy of the stored Range is taken, so edits here reach the stored query
+                    // only on Apply.
+                    currentRangeQuery.Range = lastRangeQuery.Range.Copy();
                 }
             }
         }

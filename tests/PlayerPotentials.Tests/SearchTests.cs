@@ -156,6 +156,10 @@ namespace PlayerPotentials.Tests
             var strikers = Names(Search(main));
             Assert.Equal(new[] { "L. Brennan", "M. Sánchez", "J. Ødegård", "T. Müller-Brandt", "V. Nilsen", "L. Romano", "E. Yıldız" }, strikers);
             skills = OpenCriteria<MainSkillsViewModel>(main, CriteriaType.MainSkills);
+            skills.MainSkills.Finishing.Range.Minimum = 1;
+            Mvx.IoCProvider.Resolve<IMvxNavigationService>().Close(skills).Wait();
+            Assert.Equal(strikers, Names(Search(main)));
+            skills = OpenCriteria<MainSkillsViewModel>(main, CriteriaType.MainSkills);
             skills.ClearCommand.Execute(null);
             skills.ApplyCommand.Execute(null);
 
@@ -184,6 +188,10 @@ namespace PlayerPotentials.Tests
                 Assert.Equal("1 selected", main.MarketValuesText);
                 Assert.Equal(new[] { "L. Brennan", "M. Sánchez", "J. Ødegård" }.Take(count), Names(Search(main)));
             }
+            var unapplied = OpenCriteria<MarketValuesViewModel>(main, CriteriaType.MarketValues);
+            unapplied.MarketValues.Value.Range.Minimum = 0;
+            Mvx.IoCProvider.Resolve<IMvxNavigationService>().Close(unapplied).Wait();
+            Assert.Equal(new[] { "L. Brennan", "M. Sánchez" }, Names(Search(main)));
         }
 
         [Fact]

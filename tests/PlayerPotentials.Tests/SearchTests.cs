@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using MvvmCross;
 using MvvmCross.Navigation;
 using PlayerPotentials.Core.Contracts;
@@ -204,6 +205,12 @@ namespace PlayerPotentials.Tests
             main.SearchBoxTextChangedCommand.Execute("Wójc");
             Assert.Equal("Ł. Wójcik", WaitFor(() => main.FilteredPlayers.FirstOrDefault(p => p.Name != "J. Ødegård"))?.Name);
             main.SearchBoxTextChangedCommand.Execute("Wó");
+            Assert.Empty(main.FilteredPlayers);
+
+            // A lookup still running when the text is shortened does not fill the list afterwards.
+            main.SearchBoxTextChangedCommand.Execute("ødeg");
+            main.SearchBoxTextChangedCommand.Execute("ød");
+            Thread.Sleep(1000);
             Assert.Empty(main.FilteredPlayers);
         }
 

@@ -16,7 +16,7 @@ using Xunit;
 namespace PlayerPotentials.Tests
 {
     /// <summary>
-    /// The search jobs on the bundled database (007_PlayerPotentialsDroid/Assets/players_v1.sql).
+    /// The search jobs on the bundled database (PlayerPotentials.Droid/Assets/players_v1.sql).
     /// </summary>
     public class SearchTests : TestApp
     {

@@ -122,7 +122,7 @@ namespace PlayerPotentials.Core.Extensions
         /// Runs synchronously. Expects at least one row with a string in the first column, and
         /// returns only that value.
         /// </summary>
-        public static string ExecuteStoredProcForOneRowAsync(this DbCommand command)
+        public static string ExecuteStoredProcForOneRow(this DbCommand command)
         {
             using (command)
             {

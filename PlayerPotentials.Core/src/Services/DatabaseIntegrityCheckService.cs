@@ -75,7 +75,7 @@ namespace PlayerPotentials.Core.Services
             {
                 var dbContext = new PlayerDbContext(dbFilePath);
 
-                var result = dbContext.LoadCommand("PRAGMA integrity_check;").ExecuteStoredProcForOneRowAsync();
+                var result = dbContext.LoadCommand("PRAGMA integrity_check;").ExecuteStoredProcForOneRow();
 
                 return result == null ? false : result.Contains("ok");
             }

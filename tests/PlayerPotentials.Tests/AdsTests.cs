@@ -5,11 +5,13 @@ using System.Threading.Tasks;
 using Android.Views;
 using Android.Widget;
 using AndroidHost;
+using Com.Unity3d.Services.Banners;
 using MvvmCross;
 using MvvmCross.Commands;
 using PlayerPotentials.Core.Contracts.Services;
 using PlayerPotentials.Core.Models;
 using PlayerPotentials.Core.ViewModels;
+using PlayerPotentials.Core.ViewModels.Main;
 using PlayerPotentials.Core.ViewModels.Menu;
 using PlayerPotentials.Droid;
 using PlayerPotentials.Droid.Services;
@@ -100,6 +102,11 @@ namespace PlayerPotentials.Tests
                 Assert.False(Mvx.IoCProvider.Resolve<IConfigurationService>().IsGooglePlayServiceAvailable);
                 Assert.IsType<DroidUnityAdsService>(Mvx.IoCProvider.Resolve<IAdsService>());
                 Assert.Contains("[ad] banner shown (Banner_Android, 320x50)", output.ToString());
+                // Each screen that appears asks for the banner again: the one banner stays one.
+                ((MainViewModel)Top).SearchCommand.Execute(null);
+                WaitForTop<PlayerListViewModel>();
+                var banners = Activity.FindViewById<LinearLayout>(Resource.Id.MainLL);
+                Assert.Single(Enumerable.Range(0, banners.ChildCount).Select(banners.GetChildAt).OfType<BannerView>());
             }
             finally
             {

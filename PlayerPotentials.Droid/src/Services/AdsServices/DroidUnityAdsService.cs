@@ -44,13 +44,15 @@ namespace PlayerPotentials.Droid.Services.AdsServices
 
             var activity = CrossCurrentActivity.Current.Activity;
 
-            // Initialisation runs on every banner request; each call also builds a new BannerView,
-            // so repeated calls add another banner to the container.
+            // Initialisation runs on every banner request.
             Com.Unity3d.Ads.UnityAds.Initialize(activity.ApplicationContext, _unityGameID, _isTestMode);
 
             // The banner goes into the MainLL linear layout; if the current activity has no such
             // view, the banner is loaded but never attached.
             var frameLayout = (ViewGroup)activity.FindViewById<LinearLayout>(Resource.Id.MainLL);
+
+            // A banner already in the container stays, so repeated calls add no second one.
+            if (frameLayout != null && _bannerView?.Parent == frameLayout) return;
 
             // 320x50 is the standard banner size in dp.
             _bannerView = new BannerView(activity, _bannerId, new UnityBannerSize(320, 50));

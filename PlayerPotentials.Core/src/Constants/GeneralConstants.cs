@@ -11,6 +11,6 @@ namespace PlayerPotentials.Core.Constants
         /// app at another server.
         /// </summary>
         public static string WebApiBaseAddress =>
-            Environment.GetEnvironmentVariable("PLAYERPOTENTIALS_WEB_API") ?? "http://203.0.113.10/api";
+            Environment.GetEnvironmentVariable("PLAYERPOTENTIALS_WEB_API") ?? "https://203.0.113.10/api";
     }
 }

@@ -173,14 +173,29 @@ namespace PlayerPotentials.Tests
         }
 
         [Fact]
-        public async Task AServerErrorLeavesTheDatabaseScreenOpenWithNoFiles()
+        public async Task AServerErrorLeavesTheDatabaseScreenOpenWithNoFilesOrTheRowNotDownloaded()
         {
-            using var server = StartServer(Path.Combine(Home, "no such folder"));
-            StartApp();
-            var screen = await OpenDatabaseScreen();
+            using (StartServer(Path.Combine(Home, "no such folder")))
+            {
+                StartApp();
+                var screen = await OpenDatabaseScreen();
 
-            Assert.False(screen.IsConnectionErrorOccurred);
-            Assert.Empty(screen.Items);
+                Assert.False(screen.IsConnectionErrorOccurred);
+                Assert.Empty(screen.Items);
+                await Mvx.IoCProvider.Resolve<IMvxNavigationService>().Close(screen);
+            }
+
+            // The file listed is gone when its download asks for it.
+            var folder = ServerFolder();
+            using var server = StartServer(folder);
+            var row = Assert.Single((await OpenDatabaseScreen()).Items);
+            File.Delete(Path.Combine(folder, "players_v2.db3"));
+            Console.SetIn(new StringReader("Watch an Ad\n"));
+            await ((IMvxAsyncCommand)row.DownloadCommand).ExecuteAsync();
+
+            WaitFor(() => !row.IsDownloading);
+            Assert.False(row.FileInfo.IsDownloaded);
+            Assert.False(File.Exists(Path.Combine(Documents, "players_v2.db3")));
         }
 
         [Fact]

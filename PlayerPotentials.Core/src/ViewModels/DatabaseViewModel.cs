@@ -281,7 +281,9 @@ namespace PlayerPotentials.Core.ViewModels
                     FileInfo.IsDownloaded = true;
                     await RaisePropertyChanged(() => FileInfo);
                 }
-                catch (System.OperationCanceledException)
+                // A cancelled download and a failed one (no connection, an error status) alike
+                // leave the row as not downloaded.
+                catch (System.Exception)
                 {
                     FileInfo.IsDownloaded = false;
                     Progress = 0;
